@@ -1,0 +1,436 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Collections;
+using System.Runtime.CompilerServices;
+
+namespace XtremeSuiteControls
+{
+	internal sealed partial class _DSliderEvents_EventProvider : _DSliderEvents_Event, IDisposable
+	{
+		/// <summary>
+		/// Queried for the event connection point in Init; must be set by the constructor before
+		/// any add_ method runs.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+		/// <summary>
+		/// One sink per subscribed handler, each holding its own cookie; null until the first add
+		/// and again after the last removal.
+		/// </summary>
+		private ArrayList m_aEventSinkHelpers;
+		/// <summary>
+		/// Null until the first subscription and again after the last one is removed; add_ methods
+		/// test it to decide whether to call Init.
+		/// </summary>
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		/// <summary>
+		/// Runs lazily under the lock on the first subscription, so the connection point is looked
+		/// up only when a handler is actually attached.
+		/// </summary>
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
+			Guid tmp = new Guid(new byte[] { 
+                                                243, 
+                                                (byte) 114, 
+                                                (byte) 173, 
+                                                (byte) 20, 
+                                                (byte) 151, 
+                                                (byte) 39, 
+                                                (byte) 217, 
+                                                (byte) 69, 
+                                                (byte) 184, 
+                                                (byte) 141, 
+                                                (byte) 161, 
+                                                (byte) 78, 
+                                                (byte) 80, 
+                                                (byte) 28, 
+                                                (byte) 219, 
+                                                (byte) 113
+                                            } );
+			// If the container has no connection point for this interface, the out value stays
+			// null and the next Advise call fails.
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out tempConnectionPoint);
+			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			// A fresh list is created with each new connection point, so earlier cookies are never
+			// unadvised against the new one.
+			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		/// <summary>
+		/// Each handler gets its own sink and its own Advise call, so adding the same delegate
+		/// twice registers two sinks and fires it twice.
+		/// </summary>
+		public void add_MouseDown( _DSliderEvents_MouseDownEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				if (this.m_ConnectionPoint == null)
+					Init();
+				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
+				int tmp2 = 0;
+				// Advise runs before the sink is stored; if it throws, nothing is added and the
+				// list stays consistent with the connection point.
+				this.m_ConnectionPoint.Advise(tmp, out tmp2);
+				tmp.m_dwCookie = tmp2;
+				tmp.m_MouseDownDelegate = param0;
+				this.m_aEventSinkHelpers.Add(tmp);
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		/// <summary>
+		/// Removes only the first sink whose delegate equals the argument; an unknown or null
+		/// handler leaves everything unchanged.
+		/// </summary>
+		public void remove_MouseDown( _DSliderEvents_MouseDownEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				int tmp;
+				if (this.m_aEventSinkHelpers != null)
+				{
+					// Count is read before removal; it is the list size including the sink about
+					// to be removed.
+					tmp = this.m_aEventSinkHelpers.Count;
+					int tmp2 = 0;
+					while (tmp2 < tmp)
+					{
+						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						// Sinks created for other events have a null MouseDown delegate and are
+						// skipped, since every event shares one list.
+						if ((tmp3.m_MouseDownDelegate != null) && tmp3.m_MouseDownDelegate.Equals(param0))
+						{
+							// The loop breaks straight after RemoveAt, so the shifted indices and
+							// the stale count are never used.
+							this.m_aEventSinkHelpers.RemoveAt(tmp2);
+							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							// A count above one means other sinks remain, so the connection point
+							// must stay alive for them.
+							if (tmp > 1)
+							{
+								break;
+							}
+							// Last sink gone: release the connection point and null both fields so
+							// the next add runs Init again.
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							this.m_ConnectionPoint = null;
+							this.m_aEventSinkHelpers = null;
+							break;
+						}
+						tmp2++;
+					}
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void add_MouseMove( _DSliderEvents_MouseMoveEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				if (this.m_ConnectionPoint == null)
+					Init();
+				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
+				int tmp2 = 0;
+				this.m_ConnectionPoint.Advise(tmp, out tmp2);
+				tmp.m_dwCookie = tmp2;
+				tmp.m_MouseMoveDelegate = param0;
+				this.m_aEventSinkHelpers.Add(tmp);
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void remove_MouseMove( _DSliderEvents_MouseMoveEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				int tmp;
+				if (this.m_aEventSinkHelpers != null)
+				{
+					tmp = this.m_aEventSinkHelpers.Count;
+					int tmp2 = 0;
+					while (tmp2 < tmp)
+					{
+						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						if ((tmp3.m_MouseMoveDelegate != null) && tmp3.m_MouseMoveDelegate.Equals(param0))
+						{
+							this.m_aEventSinkHelpers.RemoveAt(tmp2);
+							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							if (tmp > 1)
+							{
+								break;
+							}
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							this.m_ConnectionPoint = null;
+							this.m_aEventSinkHelpers = null;
+							break;
+						}
+						tmp2++;
+					}
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void add_MouseUp( _DSliderEvents_MouseUpEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				if (this.m_ConnectionPoint == null)
+					Init();
+				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
+				int tmp2 = 0;
+				this.m_ConnectionPoint.Advise(tmp, out tmp2);
+				tmp.m_dwCookie = tmp2;
+				tmp.m_MouseUpDelegate = param0;
+				this.m_aEventSinkHelpers.Add(tmp);
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void remove_MouseUp( _DSliderEvents_MouseUpEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try
+			{
+				int tmp;
+				if (this.m_aEventSinkHelpers != null)
+				{
+					tmp = this.m_aEventSinkHelpers.Count;
+					int tmp2 = 0;
+					while (tmp2 < tmp)
+					{
+						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						if ((tmp3.m_MouseUpDelegate != null) && tmp3.m_MouseUpDelegate.Equals(param0))
+						{
+							this.m_aEventSinkHelpers.RemoveAt(tmp2);
+							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							if (tmp > 1)
+							{
+								break;
+							}
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							this.m_ConnectionPoint = null;
+							this.m_aEventSinkHelpers = null;
+							break;
+						}
+						tmp2++;
+					}
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void add_Click( _DSliderEvents_ClickEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				if (this.m_ConnectionPoint == null)
+					Init();
+				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
+				int tmp2 = 0;
+				this.m_ConnectionPoint.Advise(tmp, out tmp2);
+				tmp.m_dwCookie = tmp2;
+				tmp.m_ClickDelegate = param0;
+				this.m_aEventSinkHelpers.Add(tmp);
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void remove_Click( _DSliderEvents_ClickEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				int tmp;
+				if (this.m_aEventSinkHelpers != null)
+				{
+					tmp = this.m_aEventSinkHelpers.Count;
+					int tmp2 = 0;
+					while (tmp2 < tmp)
+					{
+						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						if ((tmp3.m_ClickDelegate != null) && tmp3.m_ClickDelegate.Equals(param0))
+						{
+							this.m_aEventSinkHelpers.RemoveAt(tmp2);
+							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							if (tmp > 1)
+							{
+								break;
+							}
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							this.m_ConnectionPoint = null;
+							this.m_aEventSinkHelpers = null;
+							break;
+						}
+						tmp2++;
+					}
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void add_Scroll( _DSliderEvents_ScrollEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				if (this.m_ConnectionPoint == null)
+					Init();
+				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
+				int tmp2 = 0;
+				this.m_ConnectionPoint.Advise(tmp, out tmp2);
+				tmp.m_dwCookie = tmp2;
+				tmp.m_ScrollDelegate = param0;
+				this.m_aEventSinkHelpers.Add(tmp);
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void remove_Scroll( _DSliderEvents_ScrollEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				int tmp;
+				if (this.m_aEventSinkHelpers != null)
+				{
+					tmp = this.m_aEventSinkHelpers.Count;
+					int tmp2 = 0;
+					while (tmp2 < tmp)
+					{
+						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						if ((tmp3.m_ScrollDelegate != null) && tmp3.m_ScrollDelegate.Equals(param0))
+						{
+							this.m_aEventSinkHelpers.RemoveAt(tmp2);
+							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							if (tmp > 1)
+							{
+								break;
+							}
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							this.m_ConnectionPoint = null;
+							this.m_aEventSinkHelpers = null;
+							break;
+						}
+						tmp2++;
+					}
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void add_Change( _DSliderEvents_ChangeEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				if (this.m_ConnectionPoint == null)
+					Init();
+				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
+				int tmp2 = 0;
+				this.m_ConnectionPoint.Advise(tmp, out tmp2);
+				tmp.m_dwCookie = tmp2;
+				tmp.m_ChangeDelegate = param0;
+				this.m_aEventSinkHelpers.Add(tmp);
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		public void remove_Change( _DSliderEvents_ChangeEventHandler param0 )
+		{
+			Monitor.Enter(this);
+			try 
+			{
+				int tmp;
+				if (this.m_aEventSinkHelpers != null)
+				{
+					tmp = this.m_aEventSinkHelpers.Count;
+					int tmp2 = 0;
+					while (tmp2 < tmp)
+					{
+						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						if ((tmp3.m_ChangeDelegate != null) && tmp3.m_ChangeDelegate.Equals(param0))
+						{
+							this.m_aEventSinkHelpers.RemoveAt(tmp2);
+							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							if (tmp > 1)
+							{
+								break;
+							}
+							System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+							this.m_ConnectionPoint = null;
+							this.m_aEventSinkHelpers = null;
+							break;
+						}
+						tmp2++;
+					}
+				}
+			}
+			finally 
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		/// <summary>
+		/// Throws InvalidCastException here if the object does not implement
+		/// IConnectionPointContainer; no connection is made until a handler is added.
+		/// </summary>
+		public _DSliderEvents_EventProvider (object param0)
+		{
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) param0;
+		}
+
+		/// <summary>
+		/// Suppressing finalization afterwards keeps the cleanup in Finalize from running a second
+		/// time on this instance.
+		/// </summary>
+		public void Dispose()
+		{
+			Finalize();
+			System.GC.SuppressFinalize(this);
+		}
+	}
+}
