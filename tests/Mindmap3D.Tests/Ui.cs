@@ -66,5 +66,22 @@ namespace Mindmap3D.Tests
             System.Drawing.Point p = control.PointToScreen(new System.Drawing.Point(x, y));
             X("mousemove " + p.X + " " + p.Y);
         }
+    
+        public static void Click(Control control)
+        {
+            MoveTo(control, control.Width / 2, control.Height / 2);
+            X("click 1");
+        }
+
+        // The controls under root, depth first.
+        public static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control child in root.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in All(child))
+                    yield return grandchild;
+            }
+        }
     }
 }

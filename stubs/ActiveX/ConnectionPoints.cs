@@ -1,0 +1,94 @@
+// Stand-in for the COM connection points of the ActiveX controls: the one helper that every
+// stand-in control uses to take its event sinks and raise its events on them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Windows.Forms;
+
+namespace ActiveX
+{
+    /// <summary>
+    /// A stand-in control: a Windows Forms control that offers one connection point for each of
+    /// its event interfaces and raises its events on the sinks advised there.
+    /// </summary>
+    public class StandInControl : UserControl, IConnectionPointContainer
+    {
+        private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
+        private readonly Dictionary<Guid, ConnectionPoint> points = new Dictionary<Guid, ConnectionPoint>();
+
+        protected StandInControl(params Type[] eventInterfaces)
+        {
+            foreach (Type eventInterface in eventInterfaces)
+                points[eventInterface.GUID] = new ConnectionPoint(this, eventInterface);
+        }
+
+        // Calls each sink advised on the connection point of T.
+        protected void Raise<T>(Action<T> call)
+        {
+            ConnectionPoint point;
+            if (points.TryGetValue(typeof(T).GUID, out point))
+                foreach (object sink in point.Sinks)
+                    call((T)sink);
+        }
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            ConnectionPoint point;
+            if (!points.TryGetValue(riid, out point))
+                throw new COMException("No connection point for " + riid, CONNECT_E_NOCONNECTION);
+            ppCP = point;
+        }
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            throw new NotSupportedException();
+        }
+
+        private class ConnectionPoint : IConnectionPoint
+        {
+            private readonly IConnectionPointContainer container;
+            private readonly Type eventInterface;
+            private readonly SortedDictionary<int, object> sinks = new SortedDictionary<int, object>();
+            private int nextCookie = 1;
+
+            public ConnectionPoint(IConnectionPointContainer container, Type eventInterface)
+            {
+                this.container = container;
+                this.eventInterface = eventInterface;
+            }
+
+            // A copy, so a sink may advise or unadvise while an event is raised.
+            public object[] Sinks { get { return sinks.Values.ToArray(); } }
+
+            public void Advise(object pUnkSink, out int pdwCookie)
+            {
+                if (!eventInterface.IsInstanceOfType(pUnkSink))
+                    throw new InvalidCastException(pUnkSink.GetType() + " does not implement " + eventInterface);
+                pdwCookie = nextCookie++;
+                sinks.Add(pdwCookie, pUnkSink);
+            }
+
+            public void Unadvise(int dwCookie)
+            {
+                sinks.Remove(dwCookie);
+            }
+
+            public void GetConnectionInterface(out Guid pIID)
+            {
+                pIID = eventInterface.GUID;
+            }
+
+            public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
+            {
+                ppCPC = container;
+            }
+
+            public void EnumConnections(out IEnumConnections ppEnum)
+            {
+                throw new NotSupportedException();
+            }
+        }
+    }
+}
