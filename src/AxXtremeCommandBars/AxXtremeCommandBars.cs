@@ -6,6 +6,12 @@ namespace AxXtremeCommandBars
     /// Every handler here takes the sender as object and a typed event class, so one method can
     /// serve several frames only if the event types match.
     /// </summary>
+    public delegate void _DCommandBarsFrameEvents_CommandBarKeyDownEventHandler(object sender, _DCommandBarsFrameEvents_CommandBarKeyDownEvent e);
+
+    public delegate void _DCommandBarsFrameEvents_ControlNotifyEventHandler(object sender, _DCommandBarsFrameEvents_ControlNotifyEvent e);
+
+    public delegate void _DCommandBarsFrameEvents_ControlRButtonUpEventHandler(object sender, _DCommandBarsFrameEvents_ControlRButtonUpEvent e);
+
     public delegate void _DCommandBarsFrameEvents_ControlSelectedEventHandler(object sender, _DCommandBarsFrameEvents_ControlSelectedEvent e);
 
     public delegate void _DCommandBarsFrameEvents_CustomizationAddToolBarEventHandler(object sender, _DCommandBarsFrameEvents_CustomizationAddToolBarEvent e);

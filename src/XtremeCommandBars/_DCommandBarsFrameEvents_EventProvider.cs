@@ -11,7 +11,7 @@ namespace XtremeCommandBars
 	/// helper is removed.
 	/// </summary>
 	[ClassInterface(ClassInterfaceType.None)]
-	internal sealed class _DCommandBarsFrameEvents_EventProvider: _DCommandBarsFrameEvents_Event, IDisposable
+	internal sealed partial class _DCommandBarsFrameEvents_EventProvider: _DCommandBarsFrameEvents_Event, IDisposable
 	{
 		/// <summary>
 		/// Set once by the constructor. Init always looks up the connection point through it,

@@ -24,6 +24,17 @@ namespace ActiveX
                 points[eventInterface.GUID] = new ConnectionPoint(this, eventInterface);
         }
 
+        // A control that draws its bars or panes on its host window, not inside its own box, keeps
+        // the box out of sight.
+        protected bool DrawsOnHost;
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (DrawsOnHost && Parent != null)
+                Parent.Visible = false;
+        }
+
         // Calls each sink advised on the connection point of T.
         protected void Raise<T>(Action<T> call)
         {
@@ -31,6 +42,24 @@ namespace ActiveX
             if (points.TryGetValue(typeof(T).GUID, out point))
                 foreach (object sink in point.Sinks)
                     call((T)sink);
+        }
+
+        // The host's client area that the docked bars and panes leave free.
+        protected static System.Drawing.Rectangle FreeArea(Control host)
+        {
+            System.Drawing.Rectangle free = host.ClientRectangle;
+            foreach (Control c in host.Controls)
+            {
+                if (!c.Visible) continue;
+                switch (c.Dock)
+                {
+                    case DockStyle.Left: free = System.Drawing.Rectangle.FromLTRB(Math.Max(free.Left, c.Right), free.Top, free.Right, free.Bottom); break;
+                    case DockStyle.Right: free = System.Drawing.Rectangle.FromLTRB(free.Left, free.Top, Math.Min(free.Right, c.Left), free.Bottom); break;
+                    case DockStyle.Top: free = System.Drawing.Rectangle.FromLTRB(free.Left, Math.Max(free.Top, c.Bottom), free.Right, free.Bottom); break;
+                    case DockStyle.Bottom: free = System.Drawing.Rectangle.FromLTRB(free.Left, free.Top, free.Right, Math.Min(free.Bottom, c.Top)); break;
+                }
+            }
+            return free;
         }
 
         public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)

@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace ActiveX
 {
-    public class ImageManagerIcons : XtremeDockingPane.ImageManagerIcons
+    public class ImageManagerIcons : XtremeDockingPane.ImageManagerIcons, XtremeCommandBars.ImageManagerIcons
     {
         private readonly Dictionary<int, Image> images = new Dictionary<int, Image>();
 
@@ -35,6 +35,11 @@ namespace ActiveX
         {
             Image image;
             return images.TryGetValue(id, out image) ? image : null;
+        }
+
+        void XtremeCommandBars.ImageManagerIcons.LoadBitmap(string path, object ids, XtremeCommandBars.XTPImageState imageState)
+        {
+            LoadBitmap(path, ids);
         }
 
         void XtremeDockingPane.ImageManagerIcons.LoadBitmap(string path, object ids, XtremeDockingPane.XTPImageState imageState)

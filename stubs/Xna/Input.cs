@@ -1,7 +1,10 @@
 // Stand-in for the Input part of XNA 3.1's Microsoft.Xna.Framework.dll, read from Windows Forms:
-// the keyboard state is kept by a message filter from WM_KEYDOWN/WM_KEYUP, the mouse comes from
-// Cursor.Position.
+// the keyboard state is kept by a message filter from WM_KEYDOWN/WM_KEYUP (a key counts as down
+// while the window that took it keeps the focus, since its key-up goes elsewhere once the focus
+// has moved), the mouse comes from Cursor.Position.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Microsoft.Xna.Framework.Input
@@ -24,7 +27,7 @@ namespace Microsoft.Xna.Framework.Input
 
     public static class Keyboard
     {
-        private static readonly HashSet<int> keysDown = new HashSet<int>();
+        private static readonly Dictionary<int, IntPtr> keysDown = new Dictionary<int, IntPtr>();
 
         static Keyboard()
         {
@@ -33,7 +36,13 @@ namespace Microsoft.Xna.Framework.Input
 
         public static KeyboardState GetState()
         {
-            return new KeyboardState(keysDown);
+            foreach (KeyValuePair<int, IntPtr> key in keysDown.ToArray())
+            {
+                Control window = Control.FromHandle(key.Value);
+                if (window == null || window.IsDisposed || !window.Focused)
+                    keysDown.Remove(key.Key);
+            }
+            return new KeyboardState(keysDown.Keys);
         }
 
         private class KeyFilter : IMessageFilter
@@ -44,7 +53,7 @@ namespace Microsoft.Xna.Framework.Input
             {
                 int key = (int)m.WParam.ToInt64() & 0xFFFF;
                 if (m.Msg == WM_KEYDOWN || m.Msg == WM_SYSKEYDOWN)
-                    keysDown.Add(key);
+                    keysDown[key] = m.HWnd;
                 else if (m.Msg == WM_KEYUP || m.Msg == WM_SYSKEYUP)
                     keysDown.Remove(key);
                 return false;

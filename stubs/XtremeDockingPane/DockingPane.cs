@@ -27,14 +27,7 @@ namespace XtremeDockingPane
         protected DockingPane(Type eventInterface) : base(eventInterface)
         {
             Icons = new ActiveX.ImageManagerIcons();
-        }
-
-        // The control draws on its host window, not inside its own box.
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (Parent != null)
-                Parent.Visible = false;
+            DrawsOnHost = true;
         }
 
         private Control Host
@@ -310,21 +303,9 @@ namespace XtremeDockingPane
             window.Resize += delegate { RaiseResize(); };
         }
 
-        // The host's client area that the docked bars and panes leave free.
         public void GetClientRect(out int left, out int top, out int right, out int bottom)
         {
-            Rectangle free = Host.ClientRectangle;
-            foreach (Control c in Host.Controls)
-            {
-                if (!c.Visible) continue;
-                switch (c.Dock)
-                {
-                    case DockStyle.Left: free = Rectangle.FromLTRB(Math.Max(free.Left, c.Right), free.Top, free.Right, free.Bottom); break;
-                    case DockStyle.Right: free = Rectangle.FromLTRB(free.Left, free.Top, Math.Min(free.Right, c.Left), free.Bottom); break;
-                    case DockStyle.Top: free = Rectangle.FromLTRB(free.Left, Math.Max(free.Top, c.Bottom), free.Right, free.Bottom); break;
-                    case DockStyle.Bottom: free = Rectangle.FromLTRB(free.Left, free.Top, free.Right, Math.Min(free.Bottom, c.Top)); break;
-                }
-            }
+            Rectangle free = FreeArea(Host);
             left = free.Left; top = free.Top; right = free.Right; bottom = free.Bottom;
         }
 

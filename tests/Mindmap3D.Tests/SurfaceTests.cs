@@ -72,10 +72,9 @@ namespace Mindmap3D.Tests
         }
 
         [Fact]
-        public void KeysWheelAndRightDragMoveTheFreeCameraAndEscapeEnds()
+        public void KeysWheelAndRightDragMoveTheFreeCamera()
         {
             MindMapControl surface = new MindMapControl();
-            bool escaped = true;
             using (Form form = Host(surface))
             {
                 Ui.Run(form, Script());
@@ -106,13 +105,35 @@ namespace Mindmap3D.Tests
                     Ui.X("mouseup 3");
                     yield return Ui.Pause(100);
                     Assert.NotEqual(Of(Matrix.CreateTranslation(ViewOffset(surface))), Of(ModelEffect(surface).View));
-
-                    Ui.X("keydown Escape");
-                    yield return Ui.Pause(2000);
-                    escaped = false;
                 }
             }
-            Assert.True(escaped, "Escape ends the application");
+        }
+
+        // Escape ends the application's message loop, so this runs on a thread of its own: Mono
+        // keeps a thread's quit state after its loop ends.
+        [Fact]
+        public void EscapeEndsTheApplication()
+        {
+            bool finished = true;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                MindMapControl surface = new MindMapControl();
+                using (Form form = Host(surface))
+                    finished = Ui.Run(form, Script(), endsLoop: true);
+                IEnumerable<Func<bool>> Script()
+                {
+                    yield return Drawn(surface);
+                    Ui.MoveTo(surface.Control, 200, 100);
+                    Ui.X("click 1");
+                    yield return () => surface.Control.Focused;
+                    Ui.X("keydown Escape");
+                    yield return Ui.Pause(2000);
+                }
+            });
+            thread.Start();
+            thread.Join();
+            Ui.X("keyup Escape");
+            Assert.False(finished, "Escape ends the application");
         }
     
         // Tab is polled: every frame that sees it held swaps. This surface lets the test choose

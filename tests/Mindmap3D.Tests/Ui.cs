@@ -12,11 +12,15 @@ namespace Mindmap3D.Tests
     /// </summary>
     static class Ui
     {
-        public static void Run(Form form, IEnumerable<Func<bool>> script, int seconds = 20)
+        // A message loop that ends before the script does fails the run, unless the script is
+        // there to end it (endsLoop); the answer is whether the script ran to its end.
+        public static bool Run(Form form, IEnumerable<Func<bool>> script, int seconds = 20, bool endsLoop = false)
         {
+            bool finished = false;
             IEnumerator<Func<bool>> steps = script.GetEnumerator();
             Exception failure = null;
             Func<bool> waiting = null;
+            int reached = 0;
             DateTime end = DateTime.Now.AddSeconds(seconds);
             Timer timer = new Timer { Interval = 20 };
             EventHandler step = null;
@@ -25,11 +29,12 @@ namespace Mindmap3D.Tests
                 try
                 {
                     if (DateTime.Now > end)
-                        throw new TimeoutException("script timed out");
+                        throw new TimeoutException("script timed out at step " + reached);
                     while (waiting == null || waiting())
                     {
-                        if (!steps.MoveNext()) { Stop(); return; }
+                        if (!steps.MoveNext()) { finished = true; Stop(); return; }
                         waiting = steps.Current;
+                        reached++;
                     }
                 }
                 catch (Exception e) { failure = e; Stop(); }
@@ -41,12 +46,15 @@ namespace Mindmap3D.Tests
                 form.Close();
             }
             timer.Tick += step;
-            form.Shown += delegate { timer.Start(); Application.Idle += step; };
+            form.Shown += delegate { form.Activate(); timer.Start(); Application.Idle += step; };
             Application.Run(form);
             timer.Dispose();
             Application.Idle -= step;
             if (failure != null)
                 throw new Exception("script failed", failure);
+            if (!finished && !endsLoop)
+                throw new Exception("the message loop ended at step " + reached + ", before the script did");
+            return finished;
         }
 
         public static Func<bool> Pause(int milliseconds)
@@ -70,6 +78,12 @@ namespace Mindmap3D.Tests
         public static void Click(Control control)
         {
             MoveTo(control, control.Width / 2, control.Height / 2);
+            X("click 1");
+        }
+
+        public static void Click(ToolStripItem item)
+        {
+            MoveTo(item.Owner, item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2);
             X("click 1");
         }
 
