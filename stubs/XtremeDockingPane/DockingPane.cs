@@ -20,6 +20,8 @@ namespace XtremeDockingPane
         private readonly PaintState tabPaintManager = new PaintState(), panelPaintManager = new PaintState();
         private readonly Dictionary<string, string> layouts = new Dictionary<string, string>();
         private Control window;
+        // Mono never maps a window of no size, and a form inside one retries without end.
+        internal const int MinimumPaneSize = 48;
         private VisualTheme visualTheme;
 
         public DockingPane() : this(typeof(_DDockingPaneEvents)) { }
@@ -35,10 +37,7 @@ namespace XtremeDockingPane
             get
             {
                 if (window == null && FindForm() != null)
-                {
-                    window = FindForm();
-                    window.Resize += delegate { RaiseResize(); };
-                }
+                    AttachToWindow(FindForm().Handle.ToInt32());
                 return window;
             }
         }
@@ -137,15 +136,15 @@ namespace XtremeDockingPane
             if (beside != null)
             {
                 // The neighbour's place is split between the two.
-                Panel split = new Panel { Dock = beside.Dock, Size = beside.Size };
+                Panel split = new Panel { Dock = beside.Dock, Size = beside.Size, MinimumSize = new Size(MinimumPaneSize, MinimumPaneSize) };
                 parent = beside.Parent;
                 int index = parent.Controls.GetChildIndex(beside);
                 parent.Controls.Add(split);
                 parent.Controls.SetChildIndex(split, index);
                 beside.Dock = DockStyle.Fill;
                 split.Controls.Add(beside);
-                cx = Math.Min(cx, split.Width / 2);
-                cy = Math.Min(cy, split.Height / 2);
+                cx = Math.Max(Math.Min(cx, split.Width / 2), MinimumPaneSize);
+                cy = Math.Max(Math.Min(cy, split.Height / 2), MinimumPaneSize);
                 parent = split;
             }
             group.Dock = direction == DockingDirection.DockLeftOf ? DockStyle.Left : direction == DockingDirection.DockRightOf ? DockStyle.Right
@@ -301,7 +300,12 @@ namespace XtremeDockingPane
         {
             window = Control.FromHandle(new IntPtr(hWnd));
             window.Resize += delegate { RaiseResize(); };
+            window.BeginInvoke((Action)delegate { HostShown = true; UpdatePanes(); });
         }
+
+        // Mono can't map a form window that moves into a host not yet on screen, so the panes'
+        // windows join them once the host's message loop runs again, when it has shown.
+        internal bool HostShown { get; private set; }
 
         public void GetClientRect(out int left, out int top, out int right, out int bottom)
         {

@@ -83,6 +83,8 @@ namespace XtremeDockingPane
         public Group(DockingPane owner)
         {
             this.owner = owner;
+            MinimumSize = new Size(DockingPane.MinimumPaneSize, DockingPane.MinimumPaneSize);
+            content.MinimumSize = new Size(1, 1);
             caption.Controls.Add(title);
             caption.Controls.Add(menu);
             caption.Controls.Add(close);
@@ -150,7 +152,7 @@ namespace XtremeDockingPane
             close.Visible = (selected.Options & PaneOptions.PaneNoCloseable) == 0;
             menu.Visible = (selected.Options & PaneOptions.PaneHasMenuButton) != 0;
 
-            foreach (PaneItem pane in panes.Where(p => p.Window != null))
+            foreach (PaneItem pane in panes.Where(p => p.Window != null && owner.HostShown))
             {
                 if (pane.Window.Parent != content)
                     content.Controls.Add(pane.Window);

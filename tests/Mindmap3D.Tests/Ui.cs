@@ -19,7 +19,7 @@ namespace Mindmap3D.Tests
             bool finished = false;
             IEnumerator<Func<bool>> steps = script.GetEnumerator();
             Exception failure = null;
-            Func<bool> waiting = null;
+            Func<bool> waiting = Pause(300); // the window manager places the window first
             int reached = 0;
             DateTime end = DateTime.Now.AddSeconds(seconds);
             Timer timer = new Timer { Interval = 20 };

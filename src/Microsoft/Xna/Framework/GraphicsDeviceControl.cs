@@ -16,6 +16,15 @@ namespace Microsoft.Xna.Framework
             this.game = game;
         }
 
+        // The game reads Handle before the control has a parent, and Mono leaves a window made
+        // without a parent at the top level: it is made again inside its parent.
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (IsHandleCreated && Parent != null)
+                RecreateHandle();
+        }
+
         protected override void OnCreateControl()
         {
             if (!DesignMode)
@@ -26,7 +35,23 @@ namespace Microsoft.Xna.Framework
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            PaintOthers(TopLevelControl);
             this.game.OnPaint(e);
+        }
+
+        // Mono raises Application.Idle before it paints, and the game repaints on Idle: the other
+        // windows of the form would never get their turn, so each frame lets them paint first.
+        private void PaintOthers(Control parent)
+        {
+            if (parent == null)
+                return;
+            parent.Update();
+            foreach (Control child in parent.Controls)
+            {
+                if (child == this || !child.Visible)
+                    continue;
+                PaintOthers(child);
+            }
         }
 
         // The game paints the whole client area, so the background is left alone.
