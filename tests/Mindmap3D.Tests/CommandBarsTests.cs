@@ -26,26 +26,6 @@ namespace Mindmap3D.Tests
             return form;
         }
 
-        static ToolStripItem Item(Form form, string text)
-        {
-            return Ui.All(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
-                .SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? ((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>() : new ToolStripItem[0]))
-                .First(i => i.Text == text);
-        }
-
-        // Clicks the popup until its item shows: under Mono a click that lands while the window is
-        // still settling may not open a menu.
-        static Func<bool> Open(Form form, string popup, string item)
-        {
-            DateTime next = DateTime.MinValue;
-            return () =>
-            {
-                if (Item(form, item).Visible) return true;
-                if (DateTime.Now > next) { Ui.Click(Item(form, popup)); next = DateTime.Now.AddMilliseconds(700); }
-                return false;
-            };
-        }
-
         // File > Open and a toolbar's Save, each clicked.
         [Fact]
         public void MenuItemsAndToolbarButtonsRaiseExecuteWithTheirControl()
@@ -64,15 +44,15 @@ namespace Mindmap3D.Tests
                 IEnumerable<Func<bool>> Script()
                 {
                     yield return Ui.Pause(200);
-                    yield return Open(form, "&File", "&Open");
-                    Assert.IsType<ToolStripSeparator>(((ToolStripMenuItem)Item(form, "&File")).DropDownItems[1]);
-                    Ui.Click(Item(form, "&Open"));
+                    yield return Ui.Open(Ui.Item(form, "&File"), Ui.Item(form, "&Open"));
+                    Assert.IsType<ToolStripSeparator>(((ToolStripMenuItem)Ui.Item(form, "&File")).DropDownItems[1]);
+                    Ui.Click(Ui.Item(form, "&Open"));
                     yield return () => executed.Count == 1;
                     Ui.X("key Escape");
-                    Ui.Click(Item(form, "&Save"));
+                    Ui.Click(Ui.Item(form, "&Save"));
                     yield return () => executed.Count == 2;
                     Assert.Equal(new[] { "101 &Open", "103 &Save" }, executed);
-                    Assert.True(Item(form, "&File").Bounds.Bottom <= Item(form, "&Save").Owner.Top, "the menu bar is above the toolbar");
+                    Assert.True(Ui.Item(form, "&File").Bounds.Bottom <= Ui.Item(form, "&Save").Owner.Top, "the menu bar is above the toolbar");
                 }
             }
         }
@@ -93,16 +73,16 @@ namespace Mindmap3D.Tests
                 IEnumerable<Func<bool>> Script()
                 {
                     yield return Ui.Pause(200);
-                    yield return Open(form, "&View", "Status Bar");
+                    yield return Ui.Open(Ui.Item(form, "&View"), Ui.Item(form, "Status Bar"));
                     Assert.Equal(new[] { 110, 111 }, updated.Take(2));
-                    Assert.True(((ToolStripMenuItem)Item(form, "Status Bar")).Checked);
-                    Ui.Click(Item(form, "&View"));
-                    yield return () => !Item(form, "Status Bar").Visible;
+                    Assert.True(((ToolStripMenuItem)Ui.Item(form, "Status Bar")).Checked);
+                    Ui.Click(Ui.Item(form, "&View"));
+                    yield return () => !Ui.Item(form, "Status Bar").Visible;
                     statusShown = false;
-                    yield return Open(form, "&View", "Status Bar");
-                    Assert.False(((ToolStripMenuItem)Item(form, "Status Bar")).Checked);
-                    Ui.Click(Item(form, "&View"));
-                    yield return () => !Item(form, "Status Bar").Visible;
+                    yield return Ui.Open(Ui.Item(form, "&View"), Ui.Item(form, "Status Bar"));
+                    Assert.False(((ToolStripMenuItem)Ui.Item(form, "Status Bar")).Checked);
+                    Ui.Click(Ui.Item(form, "&View"));
+                    yield return () => !Ui.Item(form, "Status Bar").Visible;
                 }
             }
         }
@@ -242,9 +222,9 @@ namespace Mindmap3D.Tests
                 standard.Controls.Add(XTPControlType.xtpControlButton, 999, "No image", -1, false);
                 images.Icons.LoadBitmap(path, new[] { 100, 101, 103 }, XTPImageState.xtpImageNormal);
                 bars.Icons = images.Icons;
-                Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), ((Bitmap)Item(form, "&Open").Image).GetPixel(8, 8).ToArgb());
-                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)Item(form, "&Save").Image).GetPixel(8, 8).ToArgb());
-                Assert.Null(Item(form, "No image").Image);
+                Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), ((Bitmap)Ui.Item(form, "&Open").Image).GetPixel(8, 8).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)Ui.Item(form, "&Save").Image).GetPixel(8, 8).ToArgb());
+                Assert.Null(Ui.Item(form, "No image").Image);
             }
         }
 
@@ -258,7 +238,7 @@ namespace Mindmap3D.Tests
             {
                 _DCommandBarsFrame control = (_DCommandBarsFrame)frame.GetOcx();
                 control.Add("Standard", XTPBarPosition.xtpBarTop).Controls.Add(XTPControlType.xtpControlButton, 7, "Seven", -1, false);
-                Item(form, "Seven").PerformClick();
+                Ui.Item(form, "Seven").PerformClick();
                 Assert.Equal(new[] { 7 }, executed);
             }
         }

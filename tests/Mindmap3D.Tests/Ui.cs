@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Mindmap3D.Tests
@@ -43,6 +44,8 @@ namespace Mindmap3D.Tests
             {
                 timer.Stop();
                 Application.Idle -= step;
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    open.Close();
                 form.Close();
             }
             timer.Tick += step;
@@ -85,6 +88,51 @@ namespace Mindmap3D.Tests
         {
             MoveTo(item.Owner, item.Bounds.X + item.Bounds.Width / 2, item.Bounds.Y + item.Bounds.Height / 2);
             X("click 1");
+        }
+
+        // The first strip item with this text under root, menu items of open or closed popups too.
+        public static ToolStripItem Item(Control root, string text)
+        {
+            return Items(All(root).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())).First(i => i.Text == text);
+        }
+
+        static IEnumerable<ToolStripItem> Items(IEnumerable<ToolStripItem> items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                ToolStripDropDownItem popup = item as ToolStripDropDownItem;
+                if (popup != null)
+                    foreach (ToolStripItem child in Items(popup.DropDownItems.Cast<ToolStripItem>()))
+                        yield return child;
+            }
+        }
+
+        // Clicks the popup until its item shows: a click that lands while the window is still
+        // settling may not open a menu.
+        public static Func<bool> Open(ToolStripItem popup, ToolStripItem item)
+        {
+            DateTime next = DateTime.MinValue;
+            return () =>
+            {
+                if (item.Visible) return true;
+                if (DateTime.Now > next) { Click(popup); next = DateTime.Now.AddMilliseconds(700); }
+                return false;
+            };
+        }
+
+        // Opens each popup of the menu path in turn, from the menu bar, and clicks its last item.
+        public static IEnumerable<Func<bool>> Menu(Control root, params string[] path)
+        {
+            ToolStripItem current = All(root).OfType<MenuStrip>().First().Items.Cast<ToolStripItem>().First(i => i.Text == path[0]);
+            for (int i = 1; i < path.Length; i++)
+            {
+                ToolStripItem next = ((ToolStripDropDownItem)current).DropDownItems.Cast<ToolStripItem>().First(c => c.Text == path[i]);
+                yield return Open(current, next);
+                current = next;
+            }
+            Click(current);
+            yield return () => !current.Visible;
         }
 
         // The controls under root, depth first.

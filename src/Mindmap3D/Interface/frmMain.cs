@@ -359,11 +359,11 @@ namespace Mindmap3D.Interface
             popupControls = popupMenu.CommandBar.Controls;
             item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 100, "&New Window", -1, false );
             item.DescriptionText = "Open another window for the active document";
-            item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 141, "Tile &Horizontally", -1, false );
+            item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 143, "Tile &Horizontally", -1, false );
             item.DescriptionText = "Arrange windows as non-overlapping tiles";
-            item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 142, "Tile &Vertically", -1, false );
+            item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 144, "Tile &Vertically", -1, false );
             item.DescriptionText = "Arrange windows as non-overlapping tiles";
-            item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 140, "&Cascade", -1, false );
+            item = popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 145, "&Cascade", -1, false );
             item.DescriptionText = "Arrange windows so they overlap";
             popupControls.Add( XtremeCommandBars.XTPControlType.xtpControlButton, 35000, "&Window List", -1, false );
             popupMenu = (CommandBarPopup)CommandBars.ActiveMenuBar.Controls.Add(XtremeCommandBars.XTPControlType.xtpControlPopup, 0, "&Help", -1, false);
@@ -644,6 +644,12 @@ namespace Mindmap3D.Interface
                     statusBar.Visible = !(statusBar.Visible);
                     CommandBars.RecalcLayout();
                     break;  
+                case 143: this.mnuTileHorizontally_Click(sender, EventArgs.Empty);
+                    break;
+                case 144: this.mnuTileVertically_Click(sender, EventArgs.Empty);
+                    break;
+                case 145: this.mnuCascade_Click(sender, EventArgs.Empty);
+                    break;
                 case 147:
                     break;
                 default: System.Windows.Forms.MessageBox.Show(e.control.Caption + " clicked", "Button Clicked");

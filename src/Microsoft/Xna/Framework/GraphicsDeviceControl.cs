@@ -35,12 +35,19 @@ namespace Microsoft.Xna.Framework
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            PaintOthers(TopLevelControl);
+            if (!paintingOthers)
+            {
+                paintingOthers = true;
+                PaintOthers(TopLevelControl);
+                paintingOthers = false;
+            }
             this.game.OnPaint(e);
         }
 
         // Mono raises Application.Idle before it paints, and the game repaints on Idle: the other
         // windows of the form would never get their turn, so each frame lets them paint first.
+        private static bool paintingOthers;
+
         private void PaintOthers(Control parent)
         {
             if (parent == null)
