@@ -26,8 +26,6 @@ namespace Microsoft.Xna.Framework
         public static Vector3 operator *(Vector3 v, float s) { return new Vector3(v.X * s, v.Y * s, v.Z * s); }
         public static Vector3 operator *(float s, Vector3 v) { return v * s; }
 
-        public override string ToString() { return "{X:" + X + " Y:" + Y + " Z:" + Z + "}"; }
-
         static N.Vector3 To(Vector3 v) { return new N.Vector3(v.X, v.Y, v.Z); }
         static Vector3 From(N.Vector3 v) { return new Vector3(v.X, v.Y, v.Z); }
     }

@@ -84,7 +84,7 @@ namespace XtremeDockingPane
         public VisualTheme VisualTheme
         {
             get { return visualTheme; }
-            set { visualTheme = value; foreach (Group group in Groups) group.Paint(this); }
+            set { visualTheme = value; foreach (Group group in Groups) group.ApplyTheme(this); }
         }
 
         public object ImageList { get; set; }

@@ -100,7 +100,7 @@ namespace XtremeDockingPane
                 if (e.Button == MouseButtons.Right) owner.RightClick(selected);
             };
             content.ControlAdded += (s, e) => e.Control.Enter += delegate { if (selected != null) owner.Activate(selected); };
-            Paint(owner);
+            ApplyTheme(owner);
         }
 
         public int Count { get { return panes.Count; } }
@@ -129,7 +129,7 @@ namespace XtremeDockingPane
             Refresh(owner);
         }
 
-        public void Paint(DockingPane owner)
+        public void ApplyTheme(DockingPane owner)
         {
             caption.BackColor = owner.CaptionColor;
             title.ForeColor = close.ForeColor = menu.ForeColor = Color.White;

@@ -23,7 +23,7 @@ namespace Mindmap3D.Tests
         static string Of(Matrix m)
         {
             Vector3[] points = { Vector3.Zero, new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, 1) };
-            return string.Join(" ", points.Select(p => Vector3.Transform(p, m).ToString()));
+            return string.Join(" ", points.Select(p => Vector3.Transform(p, m)).Select(v => v.X + "," + v.Y + "," + v.Z));
         }
 
         static Vector3 ViewOffset(GameControl surface)
@@ -88,10 +88,10 @@ namespace Mindmap3D.Tests
                     Vector3 start = ViewOffset(surface);
                     foreach (Func<bool> step in Hold("w", 300)) yield return step;
                     Vector3 up = ViewOffset(surface);
-                    Assert.True(up.Y < start.Y && up.X == start.X && up.Z == start.Z, "W moves along Y: " + up);
+                    Assert.True(up.Y < start.Y && up.X == start.X && up.Z == start.Z, "W moves along Y");
                     foreach (Func<bool> step in Hold("Left", 300)) yield return step;
                     Vector3 left = ViewOffset(surface);
-                    Assert.True(left.X > up.X && left.Y == up.Y, "Left moves along -X: " + left);
+                    Assert.True(left.X > up.X && left.Y == up.Y, "Left moves along -X");
                     Ui.X("click 5");
                     yield return () => ViewOffset(surface).Z < left.Z;
 

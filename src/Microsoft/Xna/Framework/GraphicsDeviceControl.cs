@@ -16,15 +16,6 @@ namespace Microsoft.Xna.Framework
             this.game = game;
         }
 
-        // The game reads Handle before the control has a parent, and Mono leaves a window made
-        // without a parent at the top level: it is made again inside its parent.
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (IsHandleCreated && Parent != null)
-                RecreateHandle();
-        }
-
         protected override void OnCreateControl()
         {
             if (!DesignMode)
