@@ -977,11 +977,11 @@ namespace AxXtremeShortcutBar
         }
 
         /// <summary>
-        /// The control reads cancelMenu back through this out parameter after handlers have run.
+        /// The control reads cancelMenu back through this ref parameter after handlers have run.
         /// Handlers share one args object, so the last handler to write cancelMenu decides. It
         /// stays false when nobody sets it or no handler is attached.
         /// </summary>
-        public virtual void ExpandButtonDown(out bool cancelMenu)
+        public virtual void ExpandButtonDown(ref bool cancelMenu)
         {
             _DShortcutBarEvents_ExpandButtonDownEvent e = new _DShortcutBarEvents_ExpandButtonDownEvent();
             this.parent.RaiseOnExpandButtonDown(parent, e);
@@ -995,7 +995,7 @@ namespace AxXtremeShortcutBar
         /// setting e.cancel, and the final value goes back to the control. It defaults to false, so
         /// the change proceeds.
         /// </summary>
-        public virtual void SelectedChanging(XtremeShortcutBar.ShortcutBarItem item, out bool cancel)
+        public virtual void SelectedChanging(XtremeShortcutBar.ShortcutBarItem item, ref bool cancel)
         {
             _DShortcutBarEvents_SelectedChangingEvent e = new _DShortcutBarEvents_SelectedChangingEvent(item);
             this.parent.RaiseOnSelectedChanging(parent, e);

@@ -139,6 +139,22 @@ namespace System.Windows.Forms
             }
         }
 
+        // The control's properties can be read once it exists.
+        protected bool PropsValid()
+        {
+            return ocx != null;
+        }
+
+        protected static object GetIFontFromFont(Font font)
+        {
+            return font == null ? null : new ActiveX.OleFont(font);
+        }
+
+        protected static Font GetFontFromIFont(object font)
+        {
+            return font == null ? null : ActiveX.OleFont.ToFont((stdole.Font)font);
+        }
+
         // OLE colours: 0x00BBGGRR, or a system colour index with the high bit set.
         protected static Color GetColorFromOleColor(uint oleColor)
         {

@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace ActiveX
 {
-    public class ImageManagerIcons : XtremeDockingPane.ImageManagerIcons, XtremeCommandBars.ImageManagerIcons
+    public class ImageManagerIcons : XtremeDockingPane.ImageManagerIcons, XtremeCommandBars.ImageManagerIcons, XtremeShortcutBar.ImageManagerIcons
     {
         private readonly Dictionary<int, Image> images = new Dictionary<int, Image>();
 
