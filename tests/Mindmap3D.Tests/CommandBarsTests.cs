@@ -14,18 +14,6 @@ namespace Mindmap3D.Tests
 {
     public class CommandBarsTests
     {
-        static Form Host(params Control[] wrappers)
-        {
-            Form form = new Form { ClientSize = new Size(600, 400) };
-            foreach (Control wrapper in wrappers)
-            {
-                ((ISupportInitialize)wrapper).BeginInit();
-                form.Controls.Add(wrapper);
-                ((ISupportInitialize)wrapper).EndInit();
-            }
-            return form;
-        }
-
         // File > Open and a toolbar's Save, each clicked.
         [Fact]
         public void MenuItemsAndToolbarButtonsRaiseExecuteWithTheirControl()
@@ -33,7 +21,7 @@ namespace Mindmap3D.Tests
             AxCommandBars bars = new AxCommandBars();
             List<string> executed = new List<string>();
             bars.Execute += (s, e) => executed.Add(e.control.Id + " " + e.control.Caption);
-            using (Form form = Host(bars))
+            using (Form form = Ui.Host(bars))
             {
                 CommandBarPopup file = (CommandBarPopup)bars.ActiveMenuBar.Controls.Add(XTPControlType.xtpControlPopup, 0, "&File", -1, false);
                 file.CommandBar.Controls.Add(XTPControlType.xtpControlButton, 100, "&New", -1, false);
@@ -64,7 +52,7 @@ namespace Mindmap3D.Tests
             bool statusShown = true;
             List<int> updated = new List<int>();
             bars.UpdateEvent += (s, e) => { updated.Add(e.control.Id); if (e.control.Id == 110) e.control.Checked = statusShown; };
-            using (Form form = Host(bars))
+            using (Form form = Ui.Host(bars))
             {
                 CommandBarPopup view = (CommandBarPopup)bars.ActiveMenuBar.Controls.Add(XTPControlType.xtpControlPopup, 0, "&View", -1, false);
                 view.CommandBar.Controls.Add(XTPControlType.xtpControlButton, 110, "Status Bar", -1, false);
@@ -94,7 +82,7 @@ namespace Mindmap3D.Tests
             List<string> executed = new List<string>();
             bars.Execute += (s, e) => executed.Add(e.control.Id + " " + e.control.Caption);
             TextBox box = new TextBox { Dock = DockStyle.Bottom };
-            using (Form form = Host(bars))
+            using (Form form = Ui.Host(bars))
             {
                 form.Controls.Add(box);
                 CommandBarPopup file = (CommandBarPopup)bars.ActiveMenuBar.Controls.Add(XTPControlType.xtpControlPopup, 0, "&File", -1, false);
@@ -123,7 +111,7 @@ namespace Mindmap3D.Tests
         public void StatusBarVisibilityGivesItsRoomToTheClientAreaAndBack()
         {
             AxCommandBars bars = new AxCommandBars();
-            using (Form form = Host(bars))
+            using (Form form = Ui.Host(bars))
             {
                 XtremeCommandBars.StatusBar statusBar = bars.StatusBar;
                 statusBar.Visible = true;
@@ -152,7 +140,7 @@ namespace Mindmap3D.Tests
         public void EachThemeHasItsOwnSplitterColour()
         {
             AxCommandBars bars = new AxCommandBars();
-            using (Form form = Host(bars))
+            using (Form form = Ui.Host(bars))
             {
                 HashSet<Color> colours = new HashSet<Color>();
                 foreach (XTPVisualTheme theme in new[] { XTPVisualTheme.xtpThemeOffice2000, XTPVisualTheme.xtpThemeOfficeXP, XTPVisualTheme.xtpThemeOffice2003 })
@@ -214,7 +202,7 @@ namespace Mindmap3D.Tests
             }
             AxCommandBars bars = new AxCommandBars();
             AxImageManager images = new AxImageManager();
-            using (Form form = Host(bars, images))
+            using (Form form = Ui.Host(bars, images))
             {
                 CommandBar standard = bars.Add("Standard", XTPBarPosition.xtpBarTop);
                 standard.Controls.Add(XTPControlType.xtpControlButton, 101, "&Open", -1, false);
@@ -234,7 +222,7 @@ namespace Mindmap3D.Tests
             AxCommandBarsFrame frame = new AxCommandBarsFrame();
             List<int> executed = new List<int>();
             frame.Execute += (s, e) => executed.Add(e.control.Id);
-            using (Form form = Host(frame))
+            using (Form form = Ui.Host(frame))
             {
                 _DCommandBarsFrame control = (_DCommandBarsFrame)frame.GetOcx();
                 control.Add("Standard", XTPBarPosition.xtpBarTop).Controls.Add(XTPControlType.xtpControlButton, 7, "Seven", -1, false);

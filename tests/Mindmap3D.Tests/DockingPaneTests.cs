@@ -11,16 +11,6 @@ namespace Mindmap3D.Tests
 {
     public class DockingPaneTests
     {
-        // A form hosting the wrapper as the designer does; each pane shows a text box named after it.
-        static Form Host(Control manager)
-        {
-            Form form = new Form { ClientSize = new System.Drawing.Size(600, 400) };
-            ((ISupportInitialize)manager).BeginInit();
-            form.Controls.Add(manager);
-            ((ISupportInitialize)manager).EndInit();
-            return form;
-        }
-
         static void HostTextBox(Pane pane)
         {
             pane.Handle = new TextBox { Name = "box" + pane.Id, Multiline = true }.Handle.ToInt32();
@@ -44,7 +34,7 @@ namespace Mindmap3D.Tests
         {
             AxDockingPane manager = new AxDockingPane();
             manager.AttachPaneEvent += (s, e) => HostTextBox(e.item);
-            using (Form form = Host(manager))
+            using (Form form = Ui.Host(manager))
             {
                 Pane one = manager.CreatePane(1, 200, 120, DockingDirection.DockLeftOf, null);
                 one.Title = "First";
@@ -79,7 +69,7 @@ namespace Mindmap3D.Tests
             List<DockingPaneAction> actions = new List<DockingPaneAction>();
             bool cancel = true;
             manager.Action += (s, e) => { actions.Add(e.action); e.cancel = cancel; };
-            using (Form form = Host(manager))
+            using (Form form = Ui.Host(manager))
             {
                 Pane pane = manager.CreatePane(4, 200, 120, DockingDirection.DockLeftOf, null);
                 pane.Title = "Closable";
@@ -110,7 +100,7 @@ namespace Mindmap3D.Tests
             manager.AttachPaneEvent += (s, e) => HostTextBox(e.item);
             _DDockingPaneEvents_PanePopupMenuEvent popup = null;
             manager.PanePopupMenu += (s, e) => popup = e;
-            using (Form form = Host(manager))
+            using (Form form = Ui.Host(manager))
             {
                 Pane plain = manager.CreatePane(1, 200, 120, DockingDirection.DockLeftOf, null);
                 Pane withMenu = manager.CreatePane(5, 200, 120, DockingDirection.DockRightOf, null);
@@ -140,7 +130,7 @@ namespace Mindmap3D.Tests
             List<string> raised = new List<string>();
             frame.AttachPaneEvent += (s, e) => { raised.Add("attach " + e.item.Id); HostTextBox(e.item); };
             frame.Action += (s, e) => raised.Add(e.action.ToString());
-            using (Form form = Host(frame))
+            using (Form form = Ui.Host(frame))
             {
                 Pane pane = frame.CreatePane(7, 150, 100, DockingDirection.DockBottomOf, null);
                 pane.Close();
@@ -153,7 +143,7 @@ namespace Mindmap3D.Tests
         public void EventProviderHandlersReceiveTheControlsEvents()
         {
             AxDockingPane manager = new AxDockingPane();
-            using (Form form = Host(manager))
+            using (Form form = Ui.Host(manager))
             {
                 object control = manager.GetOcx();
                 _DDockingPaneEvents_EventProvider provider = new _DDockingPaneEvents_EventProvider(control);

@@ -11,16 +11,6 @@ namespace Mindmap3D.Tests
 {
     public class ShortcutBarTests
     {
-        static Form Host(Control wrapper)
-        {
-            Form form = new Form { ClientSize = new System.Drawing.Size(300, 400) };
-            ((ISupportInitialize)wrapper).BeginInit();
-            wrapper.Dock = DockStyle.Fill;
-            form.Controls.Add(wrapper);
-            ((ISupportInitialize)wrapper).EndInit();
-            return form;
-        }
-
         [Fact]
         public void ClickedItemIsSelectedAndShowsItsWindowUnlessSelectedChangingCancels()
         {
@@ -30,7 +20,7 @@ namespace Mindmap3D.Tests
             bar.SelectedChanging += (s, e) => { raised.Add("changing"); e.cancel = cancel; };
             bar.SelectedChanged += (s, e) => raised.Add("changed");
             TextBox mail = new TextBox { Text = "mail" }, calendar = new TextBox { Text = "calendar" };
-            using (Form form = Host(bar))
+            using (Form form = Ui.Host(bar))
             {
                 ShortcutBarItem first = bar.AddItem(1, "Mail", mail.Handle.ToInt32());
                 ShortcutBarItem second = bar.AddItem(2, "Calendar", calendar.Handle.ToInt32());
@@ -62,7 +52,7 @@ namespace Mindmap3D.Tests
             List<string> raised = new List<string>();
             caption.MouseDownEvent += (s, e) => raised.Add("down " + e.button);
             caption.MouseUpEvent += (s, e) => raised.Add("up " + e.button);
-            using (Form form = Host(caption))
+            using (Form form = Ui.Host(caption))
             {
                 caption.Caption = "Inbox";
                 Ui.Run(form, Script());

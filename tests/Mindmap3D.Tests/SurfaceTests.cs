@@ -95,13 +95,17 @@ namespace Mindmap3D.Tests
                     Ui.X("click 5");
                     yield return () => ViewOffset(surface).Z < left.Z;
 
+                    // The drag turns the camera in the frames that see the pointer move: it goes on
+                    // until one has.
                     Ui.X("mousedown 3");
-                    yield return Ui.Pause(100);
-                    for (int x = 220; x <= 280; x += 20)
+                    int x = 200;
+                    yield return () =>
                     {
-                        Ui.MoveTo(surface.Control, x, 100);
-                        yield return Ui.Pause(100);
-                    }
+                        if (Of(Matrix.CreateTranslation(ViewOffset(surface))) != Of(ModelEffect(surface).View))
+                            return true;
+                        Ui.MoveTo(surface.Control, x += 10, 100);
+                        return false;
+                    };
                     Ui.X("mouseup 3");
                     yield return Ui.Pause(100);
                     Assert.NotEqual(Of(Matrix.CreateTranslation(ViewOffset(surface))), Of(ModelEffect(surface).View));

@@ -135,6 +135,20 @@ namespace Mindmap3D.Tests
             yield return () => !current.Visible;
         }
 
+        // A form hosting the wrappers as the designer does, each filling it.
+        public static Form Host(params Control[] wrappers)
+        {
+            Form form = new Form { ClientSize = new System.Drawing.Size(600, 400) };
+            foreach (Control wrapper in wrappers)
+            {
+                ((System.ComponentModel.ISupportInitialize)wrapper).BeginInit();
+                wrapper.Dock = DockStyle.Fill;
+                form.Controls.Add(wrapper);
+                ((System.ComponentModel.ISupportInitialize)wrapper).EndInit();
+            }
+            return form;
+        }
+
         // The controls under root, depth first.
         public static IEnumerable<Control> All(Control root)
         {
