@@ -113,33 +113,26 @@ namespace Mindmap3D.Tests
             }
         }
 
-        // Escape ends the application's message loop, so this runs on a thread of its own: Mono
-        // keeps a thread's quit state after its loop ends.
         [Fact]
         public void EscapeEndsTheApplication()
         {
-            bool finished = true;
-            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            MindMapControl surface = new MindMapControl();
+            bool finished;
+            using (Form form = Host(surface))
+                finished = Ui.Run(form, Script(), endsLoop: true);
+            IEnumerable<Func<bool>> Script()
             {
-                MindMapControl surface = new MindMapControl();
-                using (Form form = Host(surface))
-                    finished = Ui.Run(form, Script(), endsLoop: true);
-                IEnumerable<Func<bool>> Script()
-                {
-                    yield return Drawn(surface);
-                    Ui.MoveTo(surface.Control, 200, 100);
-                    Ui.X("click 1");
-                    yield return () => surface.Control.Focused;
-                    Ui.X("keydown Escape");
-                    yield return Ui.Pause(2000);
-                }
-            });
-            thread.Start();
-            thread.Join();
+                yield return Drawn(surface);
+                Ui.MoveTo(surface.Control, 200, 100);
+                Ui.X("click 1");
+                yield return () => surface.Control.Focused;
+                Ui.X("keydown Escape");
+                yield return Ui.Pause(2000);
+            }
             Ui.X("keyup Escape");
             Assert.False(finished, "Escape ends the application");
         }
-    
+
         // Tab is polled: every frame that sees it held swaps. This surface lets the test choose
         // how many frames update.
         class SteppedSurface : MindMapControl
