@@ -18,7 +18,6 @@ namespace XtremeDockingPane
         private readonly List<PaneItem> panes = new List<PaneItem>();
         private readonly OptionState options = new OptionState();
         private readonly PaintState tabPaintManager = new PaintState(), panelPaintManager = new PaintState();
-        private readonly Dictionary<string, string> layouts = new Dictionary<string, string>();
         private Control window;
         // Mono never maps a window of no size, and a form inside one retries without end.
         internal const int MinimumPaneSize = 48;

@@ -83,8 +83,7 @@ namespace XtremeShortcutBar
         private void RaiseMouseUp(Control source, MouseEventArgs e)
         {
             Point p = PointToClient(source.PointToScreen(e.Location));
-            short button = (short)(e.Button == MouseButtons.Left ? 1 : e.Button == MouseButtons.Right ? 2 : e.Button == MouseButtons.Middle ? 4 : 0);
-            short shift = (short)(((Control.ModifierKeys & Keys.Shift) != 0 ? 1 : 0) | ((Control.ModifierKeys & Keys.Control) != 0 ? 2 : 0) | ((Control.ModifierKeys & Keys.Alt) != 0 ? 4 : 0));
+            short button = ShortcutCaption.Button(e), shift = ShortcutCaption.Shift();
             Raise<_DShortcutBarEvents>(s => s.MouseUp(button, shift, p.X, p.Y));
         }
 
@@ -201,12 +200,13 @@ namespace XtremeShortcutBar
             label.MouseUp += (s, e) => Raise<_DShortcutCaptionEvents>(c => c.MouseUp(Button(e), Shift(), (int)e.X, (int)e.Y));
         }
 
-        private static short Button(MouseEventArgs e)
+        // The button and shift state as the controls' mouse events give them.
+        internal static short Button(MouseEventArgs e)
         {
             return (short)(e.Button == MouseButtons.Left ? 1 : e.Button == MouseButtons.Right ? 2 : e.Button == MouseButtons.Middle ? 4 : 0);
         }
 
-        private static short Shift()
+        internal static short Shift()
         {
             return (short)(((Control.ModifierKeys & Keys.Shift) != 0 ? 1 : 0) | ((Control.ModifierKeys & Keys.Control) != 0 ? 2 : 0) | ((Control.ModifierKeys & Keys.Alt) != 0 ? 4 : 0));
         }
