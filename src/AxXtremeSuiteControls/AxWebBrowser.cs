@@ -396,7 +396,7 @@ namespace AxXtremeSuiteControls
         }
 
         [DispId(-512), ComAliasName("stdole.StdFont"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(true)]
-        public override Font Font
+        public override System.Drawing.Font Font
         {
             // Like BackColor, the font comes from the control only once its properties are valid;
             // until then the base font is returned.

@@ -11,7 +11,7 @@ namespace XtremeSuiteControls
     /// subscribed handler gets its own sink helper and its own Advise cookie, so one handler maps
     /// to exactly one connection.
     /// </summary>
-    internal sealed class _DCheckBoxEvents_EventProvider : _DCheckBoxEvents_Event, IDisposable
+    internal sealed partial class _DCheckBoxEvents_EventProvider : _DCheckBoxEvents_Event, IDisposable
     {
         /// <summary>
         /// Holds one sink helper per subscribed handler, in subscription order. It is null until

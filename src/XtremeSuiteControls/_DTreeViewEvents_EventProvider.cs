@@ -9,7 +9,7 @@ namespace XtremeSuiteControls
 	/// subscriptions. Every add and remove body locks this instance, so the helper list and the
 	/// connection point are only changed by one thread at a time.
 	/// </summary>
-	internal sealed class _DTreeViewEvents_EventProvider : _DTreeViewEvents_Event, IDisposable
+	internal sealed partial class _DTreeViewEvents_EventProvider : _DTreeViewEvents_Event, IDisposable
 	{
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;

@@ -165,5 +165,15 @@ namespace System.Windows.Forms
         {
             return unchecked((uint)ColorTranslator.ToOle(color));
         }
+
+        protected static object GetIPictureFromPicture(Image image)
+        {
+            return image == null ? null : new ActiveX.OlePicture(image);
+        }
+
+        protected static Image GetPictureFromIPicture(object picture)
+        {
+            return picture == null ? null : ((ActiveX.OlePicture)picture).Image;
+        }
     }
 }
