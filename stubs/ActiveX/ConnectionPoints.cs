@@ -44,6 +44,17 @@ namespace ActiveX
                     call((T)sink);
         }
 
+        // Calls the method of that name on each sink advised on the connection point of the event
+        // interface, when the interface has it; by-reference arguments come back in args.
+        protected void Raise(Type eventInterface, string name, object[] args)
+        {
+            ConnectionPoint point;
+            System.Reflection.MethodInfo method = eventInterface.GetMethod(name);
+            if (method != null && points.TryGetValue(eventInterface.GUID, out point))
+                foreach (object sink in point.Sinks)
+                    method.Invoke(sink, args);
+        }
+
         // The host's client area that the docked bars and panes leave free.
         protected static System.Drawing.Rectangle FreeArea(Control host)
         {

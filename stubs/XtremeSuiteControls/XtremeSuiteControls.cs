@@ -1,23 +1,24 @@
 // Stand-in for the suite controls' type library (a Windows COM binary that can't be had here):
 // the interfaces and enums that src/AxXtremeSuiteControls and src/XtremeSuiteControls use, with
 // the members they call, and the event interfaces with the IIDs that the event providers look up.
+// The optional parameters that the wrappers leave out (Missing) through reflection default to null.
 using System.Runtime.InteropServices;
 
 namespace XtremeSuiteControls
 {
-    public enum AlignmentStyle { }
+    public enum AlignmentStyle { xtpAlignLeft = 0, xtpAlignCenter = 1, xtpAlignRight = 2 }
 
     public enum AppearanceStyle { }
 
-    public enum CheckBoxValue { }
+    public enum CheckBoxValue { xtpUnchecked = 0, xtpChecked = 1, xtpGrayed = 2 }
 
-    public enum ComboBoxStyle { }
+    public enum ComboBoxStyle { xtpComboDropDown = 0, xtpComboSimple = 1, xtpComboDropDownList = 2 }
 
-    public enum DateTimeFormat { }
+    public enum DateTimeFormat { xtpDateTimeLongDate = 0, xtpDateTimeShortDate = 1, xtpDateTimeTime = 2, xtpDateTimeCustom = 3 }
 
-    public enum EditAlignment { }
+    public enum EditAlignment { xtpEditAlignLeft = 0, xtpEditAlignRight = 1, xtpEditAlignCenter = 2 }
 
-    public enum EditScrollBars { }
+    public enum EditScrollBars { xtpScrollBarsNone = 0, xtpScrollBarsHorizontal = 1, xtpScrollBarsVertical = 2, xtpScrollBarsBoth = 3 }
 
     public enum ListViewArrange { }
 
@@ -31,17 +32,17 @@ namespace XtremeSuiteControls
 
     public enum ProgressBarOrientation { }
 
-    public enum ProgressBarScrolling { }
+    public enum ProgressBarScrolling { xtpProgressBarStandard = 0, xtpProgressBarSmooth = 1, xtpProgressBarMarquee = 2 }
 
-    public enum PushButtonStyle { }
+    public enum PushButtonStyle { xtpButtonNormal = 0, xtpButtonDropDown = 1, xtpButtonSplitDropDown = 2 }
 
-    public enum ResizerBorderStyle { }
+    public enum ResizerBorderStyle { xtpBorderNone = 0, xtpBorderSingle = 1 }
 
-    public enum ScrollBarOrientation { }
+    public enum ScrollBarOrientation { xtpOrientationHorizontal = 0, xtpOrientationVertical = 1 }
 
-    public enum SliderOrientation { }
+    public enum SliderOrientation { xtpSliderHorizontal = 0, xtpSliderVertical = 1 }
 
-    public enum SliderTickStyle { }
+    public enum SliderTickStyle { xtpTickNone = 0, xtpTickTopLeft = 1, xtpTickBottomRight = 2, xtpTickBoth = 3 }
 
     public enum TaskDialogCommonButtons { }
 
@@ -49,7 +50,7 @@ namespace XtremeSuiteControls
 
     public enum TaskDialogProgressBarStyle { }
 
-    public enum TextImageRelationStyle { }
+    public enum TextImageRelationStyle { xtpOverlay = 0, xtpImageBeforeText = 4, xtpTextBeforeImage = 8, xtpImageAboveText = 1, xtpTextAboveImage = 2 }
 
     public enum TreeViewLabelEdit { }
 
@@ -57,7 +58,7 @@ namespace XtremeSuiteControls
 
     public enum UpDownAlignment { }
 
-    public enum UpDownOrientation { }
+    public enum UpDownOrientation { xtpUpDownVertical = 0, xtpUpDownHorizontal = 1 }
 
     public enum WebBrowserScrollBar { }
 
@@ -194,7 +195,7 @@ namespace XtremeSuiteControls
         int ListCount { get; }
         int NewIndex { get; }
         string this[int index] { get; set; }
-        void AddItem(string item, object index);
+        void AddItem(string item, object index = null);
         void Clear();
         void RemoveItem(int index);
         int get_ItemData(int index);
@@ -253,7 +254,7 @@ namespace XtremeSuiteControls
         OLEDropConstants OLEDropMode { get; set; }
         bool IsValid { get; }
         void AboutBox();
-        void SetMask(string mask, string literal, object prompt);
+        void SetMask(string mask, string literal, object prompt = null);
     }
 
     public interface _DHexEdit
@@ -318,7 +319,7 @@ namespace XtremeSuiteControls
         ListViewItem GetFirstVisible();
         ListViewItem HitTest(float x, float y);
         void StartLabelEdit();
-        ListViewItem FindItem(string sz, object @where, object index, object fPartial);
+        ListViewItem FindItem(string sz, object @where = null, object index = null, object fPartial = null);
         void OLEDrag();
         void AboutBox();
     }
@@ -366,7 +367,7 @@ namespace XtremeSuiteControls
         bool EnableMarkup { get; set; }
         XTPPopupState state { get; }
         int ItemCount { get; }
-        PopupControlItem AddItem(int left, int top, int right, int bottom, string caption, object backgroundColor, object borderColor);
+        PopupControlItem AddItem(int left, int top, int right, int bottom, string caption, object backgroundColor = null, object borderColor = null);
         void RemoveAllItems();
         void Close();
         void Hide();
@@ -601,7 +602,7 @@ namespace XtremeSuiteControls
         void SetProgressBarRange(int min, int max);
         void StartProgressBarMarquee(bool startMarquee, int milliSeconds);
         void AddInputBox();
-        bool CreateFromXML(string xMLString, string section, object parameters);
+        bool CreateFromXML(string xMLString, string section, object parameters = null);
         void AboutBox();
     }
 
@@ -696,15 +697,15 @@ namespace XtremeSuiteControls
         bool Silent { get; set; }
         bool StaticText { get; set; }
         void AboutBox();
-        void ExecWB(int cmdID, int cmdExecOpt, object pvaIn, object pvaOut);
+        void ExecWB(int cmdID, int cmdExecOpt, object pvaIn = null, object pvaOut = null);
         void GoBack();
         void GoForward();
         void GoHome();
         void GoSearch();
-        void Navigate(string uRL, object flags, object targetFrameName, object postData, object headers);
+        void Navigate(string uRL, object flags = null, object targetFrameName = null, object postData = null, object headers = null);
         void Stop();
         void Refresh();
-        void Refresh2(object level);
+        void Refresh2(object level = null);
         void SetObjectForScripting(object external);
     }
 

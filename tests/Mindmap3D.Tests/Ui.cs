@@ -121,6 +121,19 @@ namespace Mindmap3D.Tests
             };
         }
 
+        // Clicks the control until it has the focus: a click that lands while the window is still
+        // settling may not give it.
+        public static Func<bool> Focus(Control control)
+        {
+            DateTime next = DateTime.MinValue;
+            return () =>
+            {
+                if (control.Focused) return true;
+                if (DateTime.Now > next) { Click(control); next = DateTime.Now.AddMilliseconds(700); }
+                return false;
+            };
+        }
+
         // Opens each popup of the menu path in turn, from the menu bar, and clicks its last item.
         public static IEnumerable<Func<bool>> Menu(Control root, params string[] path)
         {
