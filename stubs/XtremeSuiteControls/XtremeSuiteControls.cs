@@ -22,9 +22,9 @@ namespace XtremeSuiteControls
 
     public enum ListViewArrange { }
 
-    public enum ListViewLabelEdit { }
+    public enum ListViewLabelEdit { xtpLabelEditAutomatic = 0, xtpLabelEditManual = 1 }
 
-    public enum ListViewStyle { }
+    public enum ListViewStyle { xtpListViewIcon = 0, xtpListViewSmallIcon = 1, xtpListViewList = 2, xtpListViewReport = 3 }
 
     public enum OLEDragConstants { }
 
@@ -52,9 +52,9 @@ namespace XtremeSuiteControls
 
     public enum TextImageRelationStyle { xtpOverlay = 0, xtpImageBeforeText = 4, xtpTextBeforeImage = 8, xtpImageAboveText = 1, xtpTextAboveImage = 2 }
 
-    public enum TreeViewLabelEdit { }
+    public enum TreeViewLabelEdit { xtpTreeLabelEditAutomatic = 0, xtpTreeLabelEditManual = 1 }
 
-    public enum TreeViewLinesStyle { }
+    public enum TreeViewLinesStyle { xtpTreeNoLines = 0, xtpTreeLines = 1, xtpTreeRootLines = 2 }
 
     public enum UpDownAlignment { }
 
