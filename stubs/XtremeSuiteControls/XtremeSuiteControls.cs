@@ -44,11 +44,12 @@ namespace XtremeSuiteControls
 
     public enum SliderTickStyle { xtpTickNone = 0, xtpTickTopLeft = 1, xtpTickBottomRight = 2, xtpTickBoth = 3 }
 
-    public enum TaskDialogCommonButtons { }
+    [System.Flags]
+    public enum TaskDialogCommonButtons { xtpTaskButtonOk = 1, xtpTaskButtonYes = 2, xtpTaskButtonNo = 4, xtpTaskButtonCancel = 8, xtpTaskButtonRetry = 16, xtpTaskButtonClose = 32 }
 
     public enum TaskDialogIcon { }
 
-    public enum TaskDialogProgressBarStyle { }
+    public enum TaskDialogProgressBarStyle { xtpTaskProgressBarNone = 0, xtpTaskProgressBarNormal = 1, xtpTaskProgressBarMarquee = 2 }
 
     public enum TextImageRelationStyle { xtpOverlay = 0, xtpImageBeforeText = 4, xtpTextBeforeImage = 8, xtpImageAboveText = 1, xtpTextAboveImage = 2 }
 
@@ -66,7 +67,7 @@ namespace XtremeSuiteControls
 
     public enum XTPPopupPaintTheme { }
 
-    public enum XTPPopupState { }
+    public enum XTPPopupState { xtpPopupStateClosed = 0, xtpPopupStateExpanding = 1, xtpPopupStateShow = 2, xtpPopupStateCollapsing = 3 }
 
     public enum XTPTabAppearanceStyle { }
 
