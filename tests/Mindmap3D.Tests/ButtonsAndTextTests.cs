@@ -36,6 +36,29 @@ namespace Mindmap3D.Tests
         }
 
         [Fact]
+        public void EventProviderHandlersReceiveTheClicksUntilDisposed()
+        {
+            AxCheckBox check = new AxCheckBox();
+            using (Form form = Ui.Host(check))
+            {
+                _DCheckBoxEvents_EventProvider provider = new _DCheckBoxEvents_EventProvider(check.GetOcx());
+                int clicks = 0;
+                provider.add_Click(() => clicks++);
+                Ui.Run(form, Script());
+                IEnumerable<Func<bool>> Script()
+                {
+                    System.Windows.Forms.CheckBox shown = Ui.All(form).OfType<System.Windows.Forms.CheckBox>().Single();
+                    Ui.Click(shown);
+                    yield return () => clicks == 1;
+                    provider.Dispose();
+                    Ui.Click(shown);
+                    yield return () => check.Value == CheckBoxValue.xtpUnchecked;
+                    Assert.Equal(1, clicks);
+                }
+            }
+        }
+
+        [Fact]
         public void ClickedRadioButtonIsTheOnlyOneSet()
         {
             AxRadioButton first = new AxRadioButton(), second = new AxRadioButton();
