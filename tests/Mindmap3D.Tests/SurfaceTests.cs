@@ -95,17 +95,22 @@ namespace Mindmap3D.Tests
                     Ui.X("click 5");
                     yield return () => ViewOffset(surface).Z < left.Z;
 
-                    // The drag turns the camera in the frames that see the pointer move: it goes on
-                    // until one has.
+                    // The drag turns the camera in the frames that see the pointer move: it goes on,
+                    // back and forth over the surface from another thread (slow frames starve the
+                    // script's steps), until one has.
                     Ui.X("mousedown 3");
-                    int x = 200;
-                    yield return () =>
+                    System.Drawing.Point from = surface.Control.PointToScreen(new System.Drawing.Point(200, 100));
+                    bool turned = false;
+                    System.Threading.Tasks.Task drag = System.Threading.Tasks.Task.Run(() =>
                     {
-                        if (Of(Matrix.CreateTranslation(ViewOffset(surface))) != Of(ModelEffect(surface).View))
-                            return true;
-                        Ui.MoveTo(surface.Control, x += 10, 100);
-                        return false;
-                    };
+                        for (int i = 0; !turned && i < 400; i++)
+                        {
+                            Ui.X("mousemove " + (from.X + i % 19 * 10) + " " + from.Y);
+                            System.Threading.Thread.Sleep(30);
+                        }
+                    });
+                    yield return () => turned = Of(Matrix.CreateTranslation(ViewOffset(surface))) != Of(ModelEffect(surface).View);
+                    drag.Wait();
                     Ui.X("mouseup 3");
                     yield return Ui.Pause(100);
                     Assert.NotEqual(Of(Matrix.CreateTranslation(ViewOffset(surface))), Of(ModelEffect(surface).View));
