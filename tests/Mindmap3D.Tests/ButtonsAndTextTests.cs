@@ -133,6 +133,23 @@ namespace Mindmap3D.Tests
         }
 
         [Fact]
+        public void FlatEditKeyPressHandlerReplacesOrDropsTheTypedCharacter()
+        {
+            AxFlatEdit edit = new AxFlatEdit();
+            edit.KeyPressEvent += (s, e) => e.keyAscii = e.keyAscii == 'x' ? (short)0 : (short)char.ToUpper((char)e.keyAscii);
+            using (Form form = Ui.Host(edit))
+            {
+                Ui.Run(form, Script());
+                IEnumerable<Func<bool>> Script()
+                {
+                    yield return Ui.Focus(Ui.All(form).OfType<TextBox>().Single());
+                    Ui.X("type axbc");
+                    yield return () => edit.Text == "ABC";
+                }
+            }
+        }
+
+        [Fact]
         public void FlatEditWithAMaskIsValidOnlyWhenFilledAndMatchingItsPattern()
         {
             AxFlatEdit edit = new AxFlatEdit();
