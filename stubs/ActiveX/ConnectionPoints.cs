@@ -55,6 +55,28 @@ namespace ActiveX
                     method.Invoke(sink, args);
         }
 
+        // The button and shift state as the controls' mouse and key events give them.
+        protected static short Button(MouseEventArgs e)
+        {
+            return (short)(e.Button == MouseButtons.Left ? 1 : e.Button == MouseButtons.Right ? 2 : e.Button == MouseButtons.Middle ? 4 : 0);
+        }
+
+        protected static short Shift()
+        {
+            return (short)(((ModifierKeys & Keys.Shift) != 0 ? 1 : 0) | ((ModifierKeys & Keys.Control) != 0 ? 2 : 0) | ((ModifierKeys & Keys.Alt) != 0 ? 4 : 0));
+        }
+
+        // OLE colours: 0x00BBGGRR, or a system colour index with the high bit set.
+        protected static System.Drawing.Color FromOle(uint color)
+        {
+            return System.Drawing.ColorTranslator.FromOle(unchecked((int)color));
+        }
+
+        protected static uint ToOle(System.Drawing.Color color)
+        {
+            return unchecked((uint)System.Drawing.ColorTranslator.ToOle(color));
+        }
+
         // The host's client area that the docked bars and panes leave free.
         protected static System.Drawing.Rectangle FreeArea(Control host)
         {

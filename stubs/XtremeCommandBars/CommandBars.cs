@@ -220,7 +220,7 @@ namespace XtremeCommandBars
                 case XTPVisualTheme.xtpThemeOffice2003: face = Color.FromArgb(216, 231, 252); break;
                 default: face = SystemColors.Control; break;
             }
-            return unchecked((uint)ColorTranslator.ToOle(face));
+            return ToOle(face);
         }
 
         public ImageManagerIcons Icons

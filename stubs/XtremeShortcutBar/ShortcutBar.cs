@@ -83,7 +83,7 @@ namespace XtremeShortcutBar
         private void RaiseMouseUp(Control source, MouseEventArgs e)
         {
             Point p = PointToClient(source.PointToScreen(e.Location));
-            short button = ShortcutCaption.Button(e), shift = ShortcutCaption.Shift();
+            short button = Button(e), shift = Shift();
             Raise<_DShortcutBarEvents>(s => s.MouseUp(button, shift, p.X, p.Y));
         }
 
@@ -191,24 +191,13 @@ namespace XtremeShortcutBar
     {
         private readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
         private stdole.StdFont font;
-        private uint foreColor = unchecked((uint)ColorTranslator.ToOle(SystemColors.ControlText));
+        private uint foreColor = ToOle(SystemColors.ControlText);
 
         public ShortcutCaption() : base(typeof(_DShortcutCaptionEvents))
         {
             Controls.Add(label);
             label.MouseDown += (s, e) => Raise<_DShortcutCaptionEvents>(c => c.MouseDown(Button(e), Shift(), (int)e.X, (int)e.Y));
             label.MouseUp += (s, e) => Raise<_DShortcutCaptionEvents>(c => c.MouseUp(Button(e), Shift(), (int)e.X, (int)e.Y));
-        }
-
-        // The button and shift state as the controls' mouse events give them.
-        internal static short Button(MouseEventArgs e)
-        {
-            return (short)(e.Button == MouseButtons.Left ? 1 : e.Button == MouseButtons.Right ? 2 : e.Button == MouseButtons.Middle ? 4 : 0);
-        }
-
-        internal static short Shift()
-        {
-            return (short)(((Control.ModifierKeys & Keys.Shift) != 0 ? 1 : 0) | ((Control.ModifierKeys & Keys.Control) != 0 ? 2 : 0) | ((Control.ModifierKeys & Keys.Alt) != 0 ? 4 : 0));
         }
 
         public string Caption { get { return label.Text; } set { label.Text = value; } }
@@ -237,7 +226,7 @@ namespace XtremeShortcutBar
         public new uint ForeColor
         {
             get { return foreColor; }
-            set { foreColor = value; label.ForeColor = ColorTranslator.FromOle(unchecked((int)value)); }
+            set { foreColor = value; label.ForeColor = FromOle(value); }
         }
 
         public bool RightToLeftReading

@@ -52,9 +52,10 @@ namespace XtremeSuiteControls
             Box.BeforeLabelEdit += (s, e) => e.CancelEdit = (short)Raise("BeforeLabelEdit", (short)0)[0] != 0;
             Box.AfterLabelEdit += (s, e) =>
             {
-                object[] args = Raise("AfterLabelEdit", (short)(e.Label == null ? 1 : 0), e.Label);
-                if ((short)args[0] != 0) e.CancelEdit = true;
-                else if ((string)args[1] != e.Label) { e.CancelEdit = true; Box.Items[e.Item].Text = (string)args[1]; }
+                string label = AfterLabelEdit(e.Label);
+                if (label == e.Label) return;
+                e.CancelEdit = true;
+                if (label != null) Box.Items[e.Item].Text = label;
             };
         }
 
@@ -127,9 +128,10 @@ namespace XtremeSuiteControls
             Tree.BeforeLabelEdit += (s, e) => e.CancelEdit = (short)Raise("BeforeLabelEdit", (short)0)[0] != 0;
             Tree.AfterLabelEdit += (s, e) =>
             {
-                object[] args = Raise("AfterLabelEdit", (short)(e.Label == null ? 1 : 0), e.Label);
-                if ((short)args[0] != 0) e.CancelEdit = true;
-                else if ((string)args[1] != e.Label) { e.CancelEdit = true; e.Node.Text = (string)args[1]; }
+                string label = AfterLabelEdit(e.Label);
+                if (label == e.Label) return;
+                e.CancelEdit = true;
+                if (label != null) e.Node.Text = label;
             };
         }
 

@@ -31,6 +31,14 @@ namespace XtremeSuiteControls
             return args;
         }
 
+        // The label that the user's edit of an item ends with: AfterLabelEdit's handlers may change
+        // it, or cancel the edit (null). An edit that changed nothing starts cancelled.
+        protected string AfterLabelEdit(string label)
+        {
+            object[] args = Raise("AfterLabelEdit", (short)(label == null ? 1 : 0), label);
+            return (short)args[0] != 0 ? null : (string)args[1];
+        }
+
         // The user's clicks, mouse and keys on a part of the control become the control's events;
         // a handler that sets the key to 0 takes the key from the control. A control whose Click
         // means more than a click on its window raises Click itself.
@@ -50,27 +58,6 @@ namespace XtremeSuiteControls
                 if (key == 0) e.Handled = true;
                 else e.KeyChar = (char)key;
             };
-        }
-
-        // The button and shift state as the controls' mouse and key events give them.
-        internal static short Button(MouseEventArgs e)
-        {
-            return (short)(e.Button == MouseButtons.Left ? 1 : e.Button == MouseButtons.Right ? 2 : e.Button == MouseButtons.Middle ? 4 : 0);
-        }
-
-        internal static short Shift()
-        {
-            return (short)(((ModifierKeys & Keys.Shift) != 0 ? 1 : 0) | ((ModifierKeys & Keys.Control) != 0 ? 2 : 0) | ((ModifierKeys & Keys.Alt) != 0 ? 4 : 0));
-        }
-
-        internal static Color FromOle(uint color)
-        {
-            return ColorTranslator.FromOle(unchecked((int)color));
-        }
-
-        internal static uint ToOle(Color color)
-        {
-            return unchecked((uint)ColorTranslator.ToOle(color));
         }
 
         // Kept here, not read from the inner control: its ambient font, colours, state and reading
