@@ -38,6 +38,8 @@ namespace XtremeCommandBars
             Id = id;
             item.Tag = this;
             item.Click += delegate { OnClick(); };
+            item.MouseEnter += delegate { owner.ShowDescription(DescriptionText); };
+            item.MouseLeave += delegate { owner.ShowDescription(""); };
         }
 
         protected virtual void OnClick()
@@ -100,6 +102,7 @@ namespace XtremeCommandBars
             bar = new BarItem(owner, dropDownItem.DropDown);
             dropDownItem.DropDownOpening += delegate
             {
+                dropDownItem.DropDown.Renderer = dropDownItem.Owner.Renderer;
                 foreach (ControlItem control in dropDownItem.DropDownItems.Cast<ToolStripItem>().Select(i => i.Tag).OfType<ControlItem>())
                     owner.RaiseUpdate(control);
             };
@@ -116,6 +119,7 @@ namespace XtremeCommandBars
     internal class StatusBarItem : StatusBar
     {
         private readonly StatusStrip strip;
+        private ToolStripStatusLabel message;
         private bool visible;
 
         public StatusBarItem(StatusStrip strip)
@@ -130,11 +134,20 @@ namespace XtremeCommandBars
             set { visible = value; strip.Visible = value; }
         }
 
-        // Pane 0 is the message pane, which takes the room the others leave.
+        // The message pane shows the description of the control under the pointer.
+        public string Message
+        {
+            set { if (message != null) message.Text = value; }
+        }
+
+        // Pane 0 is the message pane, which takes the room the others leave. A pane keeps a
+        // strip's height while it shows no text.
         public StatusBarPane AddPane(int id)
         {
-            ToolStripStatusLabel label = new ToolStripStatusLabel { Spring = id == 0, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+            ToolStripStatusLabel label = new ToolStripStatusLabel { Spring = id == 0, TextAlign = System.Drawing.ContentAlignment.MiddleLeft, AutoSize = false, Height = 18 };
             strip.Items.Add(label);
+            if (id == 0)
+                message = label;
             return new PaneItem();
         }
 

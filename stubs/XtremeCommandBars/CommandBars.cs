@@ -179,6 +179,12 @@ namespace XtremeCommandBars
             }
         }
 
+        internal void ShowDescription(string text)
+        {
+            if (statusBar != null)
+                statusBar.Message = text;
+        }
+
         public void RecalcLayout()
         {
             Host.PerformLayout();
@@ -206,7 +212,7 @@ namespace XtremeCommandBars
         private static ToolStripRenderer Renderer(XTPVisualTheme theme)
         {
             if (theme == XTPVisualTheme.xtpThemeOffice2000)
-                return new ToolStripSystemRenderer();
+                return new ToolStripProfessionalRenderer(new ProfessionalColorTable { UseSystemColors = true }) { RoundedEdges = false };
             return new ToolStripProfessionalRenderer { RoundedEdges = theme == XTPVisualTheme.xtpThemeOffice2003 };
         }
 

@@ -131,12 +131,17 @@ namespace Mindmap3D.Tests
             IEnumerable<Func<bool>> Script(frmMain main)
             {
                 StatusStrip status = Ui.All(main).OfType<StatusStrip>().Single();
+                Assert.True(status.Height >= 18);
                 foreach (bool shown in new[] { false, true })
                 {
                     foreach (Func<bool> step in Ui.Menu(main, "&View", "Status Bar")) yield return step;
                     yield return () => status.Visible == shown;
-                    yield return Ui.Open(Ui.Item(main, "&View"), Ui.Item(main, "Status Bar"));
-                    Assert.Equal(shown, ((ToolStripMenuItem)Ui.Item(main, "Status Bar")).Checked);
+                    ToolStripItem item = Ui.Item(main, "Status Bar");
+                    yield return Ui.Open(Ui.Item(main, "&View"), item);
+                    Assert.Equal(shown, ((ToolStripMenuItem)item).Checked);
+                    // The message pane shows the description of the item under the pointer.
+                    Ui.MoveTo(item.Owner, item.Bounds.X + 20, item.Bounds.Y + item.Bounds.Height / 2);
+                    yield return () => status.Items[0].Text == "Show or hide the status bar";
                     Ui.Click(Ui.Item(main, "&View"));
                     yield return () => !Ui.Item(main, "Status Bar").Visible;
                 }
