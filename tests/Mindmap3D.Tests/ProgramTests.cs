@@ -216,6 +216,34 @@ namespace Mindmap3D.Tests
         }
 
         [Fact]
+        public void WindowsOutsideTheSurfacesPaintWhileFourDocumentsRun()
+        {
+            Run(main => Script(main));
+            IEnumerable<Func<bool>> Script(frmMain main)
+            {
+                for (int count = 2; count <= 4; count++)
+                {
+                    foreach (Func<bool> step in Ui.Menu(main, "&File", "&New")) yield return step;
+                    int documents = count;
+                    yield return () => main.MdiChildren.Length == documents;
+                }
+                ToolStripDropDownItem window = (ToolStripDropDownItem)Ui.Item(main, "&Window");
+                bool painted = false;
+                window.DropDown.Paint += delegate { painted = true; };
+                // The menu is a window of its own: it paints after each arrangement too.
+                foreach (string command in new[] { "Tile &Horizontally", "Tile &Vertically", "&Cascade", "&New Window" })
+                {
+                    ToolStripItem item = Ui.Item(main, command);
+                    painted = false;
+                    yield return Ui.Open(window, item);
+                    yield return () => painted;
+                    Ui.Click(item);
+                    yield return () => !item.Visible;
+                }
+            }
+        }
+
+        [Fact]
         public void FileExitClosesTheProgram()
         {
             frmMain closed = null;

@@ -14,6 +14,10 @@ namespace Microsoft.Xna.Framework
         public GraphicsDeviceControl(GameReplacement game)
         {
             this.game = game;
+            // Mono unmaps a window of no size and drops its paints, and the game invalidates the
+            // surface on every Idle: squeezed to nothing (a narrow tile), it kept the message loop
+            // spinning on paints it dropped. It keeps a pixel.
+            MinimumSize = new System.Drawing.Size(1, 1);
         }
 
         protected override void OnCreateControl()
@@ -49,6 +53,21 @@ namespace Microsoft.Xna.Framework
                 if (child == this || !child.Visible)
                     continue;
                 PaintOthers(child);
+            }
+        }
+
+        // Mono serves a window from the head of its paint queue until both its client area and its
+        // frame are painted, and the game invalidates the client area on every Idle: a surface
+        // whose frame waited held the head, and no window behind it painted. The surface has no
+        // frame, so each paint clears the frame's paint too.
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            const int WM_PAINT = 0x000F, WM_NCPAINT = 0x0085;
+            if (m.Msg == WM_PAINT)
+            {
+                Message frame = Message.Create(m.HWnd, WM_NCPAINT, new IntPtr(1), IntPtr.Zero);
+                base.WndProc(ref frame);
             }
         }
 
