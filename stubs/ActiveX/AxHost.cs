@@ -94,6 +94,10 @@ namespace System.Windows.Forms
             Control control = ocx as Control;
             if (control != null)
             {
+                // A wrapper placed without a size takes the control's own, as an ActiveX control
+                // gives its extent.
+                if (Width == 0) Width = control.Width;
+                if (Height == 0) Height = control.Height;
                 control.Dock = DockStyle.Fill;
                 Controls.Add(control);
             }

@@ -103,7 +103,7 @@ namespace XtremeSuiteControls
     public class ComboBox : SuiteControl, _DComboBox
     {
         private static readonly Forms.ComboBoxStyle[] styles = { Forms.ComboBoxStyle.DropDown, Forms.ComboBoxStyle.Simple, Forms.ComboBoxStyle.DropDownList };
-        private int newIndex = -1;
+        private int newIndex = -1, picked = -1;
 
         private class Entry
         {
@@ -114,14 +114,31 @@ namespace XtremeSuiteControls
 
         public ComboBox() : base(typeof(_DComboBoxEvents), new Forms.ComboBox(), false)
         {
-            // Click is the user's pick of an item, Change the user's edit of the text.
-            Box.SelectionChangeCommitted += delegate { Raise("Click"); };
+            // Click is the user's pick of an item, by mouse or keys, Change the user's edit of the
+            // text. Keys in the open list only move through it: the pick is made when it closes.
+            Box.SelectedIndexChanged += delegate
+            {
+                if (Box.Focused && !Box.DroppedDown)
+                    Pick();
+                else if (!Box.DroppedDown)
+                    picked = Box.SelectedIndex;
+            };
+            Box.DropDownClosed += delegate { BeginInvoke((Action)Pick); };
             Box.TextUpdate += delegate { Raise("Change"); };
             Box.DropDown += delegate { Raise("DropDown"); };
             Box.KeyPress += (s, e) => e.Handled |= Locked;
         }
 
         private Forms.ComboBox Box { get { return (Forms.ComboBox)Inner; } }
+
+        // Once for each item picked, however the pick is reported.
+        private void Pick()
+        {
+            if (Box.SelectedIndex == picked)
+                return;
+            picked = Box.SelectedIndex;
+            Raise("Click");
+        }
 
         // An index that is left out (Missing) adds the item at the end, or in order when sorted.
         public void AddItem(string item, object index)
@@ -183,7 +200,40 @@ namespace XtremeSuiteControls
         private int bytePerRow = 16;
         private bool showAddress = true, showHex = true, showAscii = true, wideAddress;
 
-        public HexEdit() : base(typeof(_DHexEditEvents), new TextBox { Multiline = true, ReadOnly = true, ScrollBars = Forms.ScrollBars.Vertical, WordWrap = false, Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9) }) { }
+        public HexEdit() : base(typeof(_DHexEditEvents), new TextBox { Multiline = true, ReadOnly = true, ScrollBars = Forms.ScrollBars.Vertical, WordWrap = false, Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 9) })
+        {
+            Inner.KeyPress += (s, e) => Type(e);
+        }
+
+        private TextBox Box { get { return (TextBox)Inner; } }
+        private int AddressWidth { get { return showAddress ? (wideAddress ? 10 : 6) : 0; } }
+
+        // A hex digit typed in the hex column replaces the nibble at the caret, and the caret moves
+        // to the next one; typed after the last byte, it adds a byte, up to MaxLength (0: no
+        // limit). The text itself is only shown: a locked edit takes no typing.
+        private void Type(KeyPressEventArgs e)
+        {
+            e.Handled = true;
+            if (Locked || !showHex || !Uri.IsHexDigit(e.KeyChar))
+                return;
+            // Mono's GetLineFromCharIndex counts from 1: the line breaks before the caret say it.
+            int digit = Uri.FromHex(e.KeyChar), line = Box.Text.Take(Box.SelectionStart).Count(c => c == '\n');
+            int column = Box.SelectionStart - Box.GetFirstCharIndexFromLine(line) - AddressWidth;
+            if (column >= bytePerRow * 3)
+                return;
+            int index = Math.Min(line * bytePerRow + Math.Max(column, 0) / 3 + (column % 3 == 2 ? 1 : 0), data.Length);
+            bool low = column % 3 == 1 && index < data.Length;
+            if (index == data.Length)
+            {
+                if (MaxLength > 0 && data.Length >= MaxLength)
+                    return;
+                data = data.Concat(new byte[1]).ToArray();
+            }
+            data[index] = (byte)(low ? (data[index] & 0xF0) | digit : (digit << 4) | (data[index] & 0x0F));
+            Show();
+            int next = low ? index + 1 : index;
+            Box.SelectionStart = Box.GetFirstCharIndexFromLine(next / bytePerRow) + AddressWidth + next % bytePerRow * 3 + (low ? 0 : 1);
+        }
 
         // The bytes, or a string's characters as bytes.
         public void SetData(object data)

@@ -18,6 +18,7 @@ namespace XtremeSuiteControls
         {
             this.events = events;
             Inner = inner;
+            Size = inner.Size;
             inner.Dock = DockStyle.Fill;
             Controls.Add(inner);
             Wire(inner, clicks);

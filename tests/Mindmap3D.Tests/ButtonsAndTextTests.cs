@@ -206,8 +206,16 @@ namespace Mindmap3D.Tests
                     Point fig = shown.PointToScreen(new Point(20, shown.Height + shown.ItemHeight * 3 / 2));
                     System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("mousemove " + fig.X + " " + fig.Y + " click 1"); });
                     Ui.Click(shown);
-                    yield return () => picked.Count > 0;
-                    Assert.Equal("fig=3", picked.Last());
+                    yield return () => picked.LastOrDefault() == "fig=3";
+                    picked.Clear();
+                    // Keys pick too, on the closed box and in the open list, each pick once.
+                    Ui.X("key Down");
+                    yield return () => picked.Count == 1;
+                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Down Return"); });
+                    Ui.X("key alt+Down");
+                    yield return () => picked.Count == 2;
+                    yield return Ui.Pause(300);
+                    Assert.Equal(new[] { "kiwi=0", "pear=4" }, picked);
                     combo.RemoveItem(1);
                     Assert.Equal("kiwi", combo.get_List(1));
                 }
@@ -231,10 +239,26 @@ namespace Mindmap3D.Tests
                         shown.Lines.Where(l => l.Length > 0));
                     Assert.Equal(data, (byte[])hex.GetData());
                     Assert.Equal(14, hex.Length);
+                    // Typed hex digits replace the bytes at the caret, then add bytes up to MaxLength.
+                    yield return Ui.Focus(shown);
+                    shown.SelectionStart = 6;
+                    Ui.X("type 4a");
+                    yield return () => ((byte[])hex.GetData())[0] == 0x4A;
+                    shown.SelectionStart = shown.GetFirstCharIndexFromLine(1) + 6 + 5 * 3;
+                    hex.MaxLength = 15;
+                    Ui.X("type 0a3f2e");
+                    yield return () => hex.Length == 15;
+                    yield return Ui.Pause(300);
+                    Assert.Equal(new byte[] { 0x0A, 0x0A, 0x3F }, ((byte[])hex.GetData()).Skip(12));
+                    Assert.StartsWith("0008  6F 72 6C 64 0A 0A 3F", shown.Lines[1]);
+                    hex.Locked = true;
+                    shown.SelectionStart = 6;
+                    Ui.X("type 00");
+                    yield return Ui.Pause(300);
+                    Assert.Equal(0x4A, ((byte[])hex.GetData())[0]);
                     hex.ShowAddress = false;
                     hex.ShowAscii = false;
-                    Assert.StartsWith("48 65", shown.Lines[0]);
-                    yield break;
+                    Assert.StartsWith("4A 65", shown.Lines[0]);
                 }
             }
         }
