@@ -25,9 +25,12 @@ namespace XtremeSuiteControls
             bar.ValueChanged += delegate { Raise("Change"); };
         }
 
-        // The bar's own maximum is a page further: Windows Forms stops the thumb a page short.
+        // The bar's own maximum is a page further: Windows Forms stops the thumb a page short. A
+        // value above the new maximum comes down to it first, in one change.
         private void Range()
         {
+            if (Bar.Value > max)
+                Bar.Value = Math.Max(max, Bar.Minimum);
             Bar.LargeChange = largeChange;
             Bar.Maximum = max + largeChange - 1;
         }
@@ -76,7 +79,8 @@ namespace XtremeSuiteControls
         public UpDown() : base(typeof(_DUpDownEvents), new Spin { Maximum = 10 })
         {
             ((Spin)Inner).Owner = this;
-            Box.ValueChanged += delegate { Raise("Change"); Sync(); };
+            Box.ValueChanged += delegate { Sync(); Raise("Change"); };
+            HandleCreated += delegate { Sync(); };
             SyncBuddy = true;
         }
 
@@ -97,9 +101,12 @@ namespace XtremeSuiteControls
         public int Min { get { return (int)Box.Minimum; } set { Box.Minimum = value; } }
         public int Max { get { return (int)Box.Maximum; } set { Box.Maximum = value; } }
         public int Increment { get { return (int)Box.Increment; } set { Box.Increment = value; } }
-        public string BuddyControl { get; set; }
-        public string BuddyProperty { get; set; }
-        public bool SyncBuddy { get; set; }
+        private string buddyControl, buddyProperty;
+        private bool syncBuddy;
+
+        public string BuddyControl { get { return buddyControl; } set { buddyControl = value; Sync(); } }
+        public string BuddyProperty { get { return buddyProperty; } set { buddyProperty = value; Sync(); } }
+        public bool SyncBuddy { get { return syncBuddy; } set { syncBuddy = value; Sync(); } }
         public bool AutoBuddy { get; set; }
         public UpDownOrientation Orientation { get; set; }
         public UpDownAlignment Alignment { get; set; }
@@ -171,7 +178,6 @@ namespace XtremeSuiteControls
             hBar.ValueChanged += delegate { Place(); Raise("HScroll"); };
             vBar.ValueChanged += delegate { Place(); Raise("VScroll"); };
             Inner.MouseWheel += (s, e) => Raise("MouseWheel", (short)e.Delta);
-            client.MouseWheel += (s, e) => Raise("MouseWheel", (short)e.Delta);
         }
 
         private Panel View { get { return (Panel)Inner; } }
@@ -233,7 +239,22 @@ namespace XtremeSuiteControls
         {
             Picker.ValueChanged += delegate { Raise("Change"); };
             Picker.DropDown += delegate { Raise("DropDown"); };
-            Picker.CloseUp += delegate { Raise("CloseUp"); };
+            // Mono's picker raises no CloseUp, and Escape doesn't close it: there the drop-down
+            // calendar's hiding is the close, and Escape on it hides it as the picker does.
+            const System.Reflection.BindingFlags inside = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            System.Reflection.FieldInfo dropDown = typeof(Forms.DateTimePicker).GetField("month_calendar", inside);
+            if (dropDown == null)
+            {
+                Picker.CloseUp += delegate { Raise("CloseUp"); };
+                return;
+            }
+            Control calendar = (Control)dropDown.GetValue(Picker);
+            calendar.VisibleChanged += delegate { if (!calendar.Visible) Raise("CloseUp"); };
+            calendar.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Escape)
+                    typeof(Forms.DateTimePicker).GetMethod("HideMonthCalendar", inside).Invoke(Picker, null);
+            };
         }
 
         private Forms.DateTimePicker Picker { get { return (Forms.DateTimePicker)Inner; } }
@@ -266,18 +287,40 @@ namespace XtremeSuiteControls
         private int maxSelCount = 7;
         private SelectionRange selection;
 
-        public MonthCalendar() : base(typeof(_DMonthCalendarEvents), new Forms.MonthCalendar { MaxSelectionCount = 1 })
+        // Mono's calendar raises no Click or DoubleClick: its mouse presses say them. The day
+        // clicked is the one under the pointer before the press selects it; Mono gives no day for
+        // another month's day (the press turns the page to it), so there it is the day selected.
+        private class Days : Forms.MonthCalendar
         {
+            public MonthCalendar Owner;
+            public DateTime? Selected;
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                HitTestInfo hit = HitTest(e.Location);
+                Selected = null;
+                base.OnMouseDown(e);
+                if (hit.HitArea == HitArea.Date)
+                    Owner.Raise("DateClick", hit.Time);
+                else if ((hit.HitArea == HitArea.PrevMonthDate || hit.HitArea == HitArea.NextMonthDate) && Selected != null)
+                    Owner.Raise("DateClick", Selected.Value);
+                Owner.Raise(e.Clicks > 1 ? "DblClick" : "Click");
+            }
+        }
+
+        public MonthCalendar() : base(typeof(_DMonthCalendarEvents), new Days { MaxSelectionCount = 1 }, false)
+        {
+            ((Days)Calendar).Owner = this;
             selection = Calendar.SelectionRange;
             // A handler may cancel the user's new selection: the old one comes back.
             Calendar.DateChanged += (s, e) =>
             {
+                ((Days)Calendar).Selected = e.End != selection.End ? e.End : e.Start;
                 if (e.Start == selection.Start && e.End == selection.End) return;
                 if ((bool)Raise("SelChange", e.Start, e.End, false)[2])
                     Calendar.SelectionRange = selection;
                 selection = Calendar.SelectionRange;
             };
-            Calendar.DateSelected += (s, e) => Raise("DateClick", e.Start);
         }
 
         private Forms.MonthCalendar Calendar { get { return (Forms.MonthCalendar)Inner; } }

@@ -35,6 +35,9 @@ namespace Mindmap3D.Tests
                     bar.Orientation = ScrollBarOrientation.xtpOrientationVertical;
                     Assert.Equal(3, Ui.All(form).OfType<VScrollBar>().Single().Value);
                     Assert.Equal(3, bar.Max);
+                    // A maximum below the value brings the value down to it in one change.
+                    bar.Max = 1;
+                    Assert.Equal(new[] { 1, 2, 3, 1 }, changes);
                 }
             }
         }
@@ -47,6 +50,8 @@ namespace Mindmap3D.Tests
             List<string> raised = new List<string>();
             upDown.UpClick += (s, e) => raised.Add("up " + upDown.Value);
             upDown.DownClick += (s, e) => raised.Add("down " + upDown.Value);
+            List<string> staleBuddy = new List<string>();
+            upDown.Change += (s, e) => { if (buddy.Text != upDown.Value.ToString()) staleBuddy.Add(buddy.Text); };
             using (Form form = Ui.Host(upDown))
             {
                 form.Controls.Add(buddy);
@@ -56,6 +61,7 @@ namespace Mindmap3D.Tests
                 IEnumerable<Func<bool>> Script()
                 {
                     NumericUpDown shown = Ui.All(form).OfType<NumericUpDown>().Single();
+                    Assert.Equal("0", buddy.Text);
                     Ui.MoveTo(shown, shown.Width - 5, 4);
                     Ui.X("click 1");
                     yield return () => raised.Count == 1;
@@ -68,6 +74,7 @@ namespace Mindmap3D.Tests
                     yield return () => raised.Count == 3;
                     Assert.Equal(new[] { "up 5", "down 0", "down 0" }, raised);
                     Assert.Equal("0", buddy.Text);
+                    Assert.Empty(staleBuddy);
                 }
             }
         }
@@ -128,8 +135,9 @@ namespace Mindmap3D.Tests
         {
             AxResizer resizer = new AxResizer();
             Button hosted = new Button { Name = "ok", Text = "OK" };
-            int hScrolls = 0;
+            int hScrolls = 0, wheels = 0;
             resizer.HScroll += (s, e) => hScrolls++;
+            resizer.MouseWheel += (s, e) => wheels++;
             using (Form form = Ui.Host(resizer))
             {
                 form.Controls.Add(hosted);
@@ -150,6 +158,12 @@ namespace Mindmap3D.Tests
                     Assert.Equal(899, hosted.Left + hosted.Parent.Left);
                     Assert.Equal(400, resizer.HScrollMaximum);
                     Assert.True(resizer.HScrollPosition > 0);
+                    // Mono sends the wheel to the focused control and on to each parent.
+                    hosted.Focus();
+                    Ui.X("click 4");
+                    yield return () => wheels > 0;
+                    yield return Ui.Pause(300);
+                    Assert.Equal(1, wheels);
                 }
             }
         }
@@ -160,7 +174,7 @@ namespace Mindmap3D.Tests
             AxDateTimePicker picker = new AxDateTimePicker();
             List<object> changes = new List<object>();
             List<string> raised = new List<string>();
-            picker.Change += (s, e) => changes.Add(picker.Value);
+            picker.Change += (s, e) => { changes.Add(picker.Value); raised.Add("change"); };
             picker.DropDown += (s, e) => raised.Add("drop-down");
             picker.CloseUp += (s, e) => raised.Add("close-up");
             using (Form form = Ui.Host(picker))
@@ -174,15 +188,22 @@ namespace Mindmap3D.Tests
                     Assert.Equal(new DateTime(2025, 2, 28), picker.Value);
                     System.Windows.Forms.DateTimePicker shown = Ui.All(form).OfType<System.Windows.Forms.DateTimePicker>().Single();
                     changes.Clear();
+                    raised.Clear();
                     // The open calendar may run a loop of its own, in which the script doesn't run.
                     Point day = shown.PointToScreen(new Point(60, shown.Height + 100));
                     System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("mousemove " + day.X + " " + day.Y + " click 1"); });
                     Ui.MoveTo(shown, shown.Width - 8, shown.Height / 2);
                     Ui.X("click 1");
-                    yield return () => changes.Count > 0;
+                    yield return () => raised.Contains("close-up");
                     Assert.NotEqual(new DateTime(2025, 2, 28), (DateTime)picker.Value);
-                    Assert.Equal("drop-down", raised.First());
-                    Assert.NotEqual(new DateTime(2025, 2, 28), (DateTime)picker.Value);
+                    Assert.Equal(new[] { "drop-down", "change", "close-up" }, raised);
+                    // Escape closes it without a change.
+                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Escape"); });
+                    Ui.MoveTo(shown, shown.Width - 8, shown.Height / 2);
+                    Ui.X("click 1");
+                    yield return () => raised.Count == 5;
+                    yield return Ui.Pause(300);
+                    Assert.Equal(new[] { "drop-down", "change", "close-up", "drop-down", "close-up" }, raised);
                     picker.CheckBox = true;
                     shown.Checked = false;
                     Assert.Null(picker.Value);
@@ -199,6 +220,9 @@ namespace Mindmap3D.Tests
             int selChanges = 0;
             calendar.SelChange += (s, e) => { selChanges++; e.cancel = cancel; };
             calendar.DateClick += (s, e) => clicked.Add(e.dateClicked);
+            int clicks = 0, doubleClicks = 0;
+            calendar.ClickEvent += (s, e) => clicks++;
+            calendar.DblClick += (s, e) => doubleClicks++;
             using (Form form = Ui.Host(calendar))
             {
                 calendar.Value = new DateTime(2025, 6, 1);
@@ -211,11 +235,17 @@ namespace Mindmap3D.Tests
                     yield return () => selChanges == 1;
                     Assert.Equal(new DateTime(2025, 6, 1), calendar.Value);
                     cancel = false;
+                    yield return Ui.Pause(700);
                     Ui.X("click 1");
                     yield return () => selChanges == 2;
                     Assert.NotEqual(new DateTime(2025, 6, 1), calendar.Value);
-                    Assert.Equal(calendar.Value, clicked.Last());
+                    // Both clicks were on the same day, the cancelled one too.
+                    Assert.Equal(new[] { calendar.Value, calendar.Value }, clicked);
                     Assert.Equal(2025, calendar.Year);
+                    yield return Ui.Pause(700);
+                    Ui.X("click --repeat 2 --delay 80 1");
+                    yield return () => doubleClicks == 1;
+                    Assert.Equal(3, clicks);
                 }
             }
         }
