@@ -92,19 +92,27 @@ namespace XtremeCommandBars
             return new BarItem(this, AddStrip(new ToolStrip { Name = name, Text = name }, dock));
         }
 
-        // The bars dock before everything else on the host, the menu bar first, in the order made.
+        // The bars dock before everything else on the host, the menu bar first, in the order made,
+        // and stay so when the host gets more (the docking panes' groups).
         private ToolStrip AddStrip(ToolStrip strip, DockStyle dock)
         {
             strip.Dock = dock;
             strip.Renderer = Renderer(visualTheme);
+            if (strips.Count == 0)
+                Host.ControlAdded += delegate { OrderStrips(); };
             Host.Controls.Add(strip);
             if (strip is MenuStrip)
                 strips.Insert(0, strip);
             else
                 strips.Add(strip);
+            OrderStrips();
+            return strip;
+        }
+
+        private void OrderStrips()
+        {
             for (int i = 0; i < strips.Count; i++)
                 Host.Controls.SetChildIndex(strips[i], Host.Controls.Count - 1 - i);
-            return strip;
         }
 
         internal ControlItem AddControl(BarItem bar, XTPControlType type, int id, string caption, object before)

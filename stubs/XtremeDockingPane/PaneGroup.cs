@@ -100,10 +100,30 @@ namespace XtremeDockingPane
                 if (e.Button == MouseButtons.Right) owner.RightClick(selected);
             };
             content.ControlAdded += (s, e) => e.Control.Enter += delegate { if (selected != null) owner.Activate(selected); };
+            close.Paint += (s, e) => DrawGlyph(close, e.Graphics);
+            menu.Paint += (s, e) => DrawGlyph(menu, e.Graphics);
             ApplyTheme(owner);
         }
 
         public int Count { get { return panes.Count; } }
+
+        // Mono draws no text on a button this small: the close button draws a cross, the menu
+        // button a down arrow.
+        private static void DrawGlyph(Button button, Graphics g)
+        {
+            int x = button.Width / 2, y = button.Height / 2;
+            using (Pen pen = new Pen(button.ForeColor, 2))
+            using (Brush brush = new SolidBrush(button.ForeColor))
+            {
+                if (button.Text == "x")
+                {
+                    g.DrawLine(pen, x - 4, y - 4, x + 4, y + 4);
+                    g.DrawLine(pen, x + 4, y - 4, x - 4, y + 4);
+                }
+                else
+                    g.FillPolygon(brush, new[] { new Point(x - 5, y - 2), new Point(x + 5, y - 2), new Point(x, y + 3) });
+            }
+        }
 
         public void Add(PaneItem pane)
         {

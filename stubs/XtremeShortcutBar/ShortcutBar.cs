@@ -21,6 +21,7 @@ namespace XtremeShortcutBar
         private readonly State state = new State();
         private BarItem selected, highlighted;
         private int expandedLines = int.MaxValue, itemHeight = 32;
+        private bool hostShown;
 
         public ShortcutBar() : base(typeof(_DShortcutBarEvents))
         {
@@ -57,10 +58,11 @@ namespace XtremeShortcutBar
             {
                 Form form = item.Window as Form;
                 if (form != null)
+                {
                     form.TopLevel = false;
+                    form.FormBorderStyle = FormBorderStyle.None;
+                }
                 item.Window.Dock = DockStyle.Fill;
-                item.Window.Visible = false;
-                client.Controls.Add(item.Window);
             }
             items.Add(item);
             Arrange();
@@ -87,13 +89,14 @@ namespace XtremeShortcutBar
             Raise<_DShortcutBarEvents>(s => s.MouseUp(button, shift, p.X, p.Y));
         }
 
-        // The first ExpandedLinesCount items show as buttons, the first at the top.
+        // The first ExpandedLinesCount items show as buttons, the first at the top: the last
+        // added docks first, at the bottom.
         private void Arrange()
         {
             buttons.Controls.Clear();
             List<BarItem> shown = items.Take(Math.Min(expandedLines, items.Count)).ToList();
-            for (int i = shown.Count - 1; i >= 0; i--)
-                buttons.Controls.Add(shown[i].Button);
+            foreach (BarItem item in shown)
+                buttons.Controls.Add(item.Button);
             foreach (BarItem item in items)
                 item.Button.Height = itemHeight;
             buttons.Height = shown.Count * itemHeight;
@@ -106,11 +109,31 @@ namespace XtremeShortcutBar
             {
                 selected = (BarItem)value;
                 foreach (BarItem item in items)
-                {
                     item.Button.FlatStyle = item == selected ? FlatStyle.Flat : FlatStyle.Standard;
-                    if (item.Window != null)
-                        item.Window.Visible = item == selected;
+                ShowWindows();
+            }
+        }
+
+        // Mono never maps a window hidden in a host that is not yet on screen: the items' windows
+        // join the client area once the host's message loop runs, when it has shown.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((Action)delegate { hostShown = true; ShowWindows(); });
+        }
+
+        private void ShowWindows()
+        {
+            foreach (BarItem item in items.Where(i => i.Window != null && hostShown))
+            {
+                // A window made outside the host is shown inside it first, so that hiding it
+                // takes it off the screen too.
+                if (item.Window.Parent != client)
+                {
+                    client.Controls.Add(item.Window);
+                    item.Window.Visible = true;
                 }
+                item.Window.Visible = item == selected;
             }
         }
 

@@ -41,6 +41,15 @@ namespace Mindmap3D.Tests
                     yield return () => executed.Count == 2;
                     Assert.Equal(new[] { "101 &Open", "103 &Save" }, executed);
                     Assert.True(Ui.Item(form, "&File").Bounds.Bottom <= Ui.Item(form, "&Save").Owner.Top, "the menu bar is above the toolbar");
+                    // Panes made after the bars dock below them.
+                    AxXtremeDockingPane.AxDockingPane panes = new AxXtremeDockingPane.AxDockingPane();
+                    ((ISupportInitialize)panes).BeginInit();
+                    form.Controls.Add(panes);
+                    ((ISupportInitialize)panes).EndInit();
+                    panes.CreatePane(1, 120, 120, XtremeDockingPane.DockingDirection.DockLeftOf, null).Title = "Left";
+                    yield return Ui.Pause(200);
+                    Label left = Ui.All(form).OfType<Label>().First(l => l.Text == "Left");
+                    Assert.True(Ui.Item(form, "&Save").Owner.Bottom <= form.PointToClient(left.PointToScreen(Point.Empty)).Y, "the panes are below the toolbar");
                 }
             }
         }

@@ -19,7 +19,11 @@ namespace Mindmap3D.Tests
             bool cancel = true;
             bar.SelectedChanging += (s, e) => { raised.Add("changing"); e.cancel = cancel; };
             bar.SelectedChanged += (s, e) => raised.Add("changed");
-            TextBox mail = new TextBox { Text = "mail" }, calendar = new TextBox { Text = "calendar" };
+            TextBox mail = new TextBox { Text = "mail" };
+            // A form as an item's window, added before the host shows, shows without its title bar.
+            Form calendar = new Form { Text = "calendar" };
+            bool calendarPainted = false;
+            calendar.Paint += delegate { calendarPainted = true; };
             using (Form form = Ui.Host(bar))
             {
                 ShortcutBarItem first = bar.AddItem(1, "Mail", mail.Handle.ToInt32());
@@ -31,6 +35,7 @@ namespace Mindmap3D.Tests
                     Assert.Same(first, bar.Selected);
                     Assert.True(mail.Visible);
                     Button calendarButton = Ui.All(form).OfType<Button>().First(b => b.Text == "Calendar");
+                    Assert.True(Ui.All(form).OfType<Button>().First(b => b.Text == "Mail").Top < calendarButton.Top);
                     Ui.Click(calendarButton);
                     yield return () => raised.Count == 1;
                     Assert.Same(first, bar.Selected);
@@ -39,7 +44,8 @@ namespace Mindmap3D.Tests
                     yield return () => raised.Count == 3;
                     Assert.Equal(new[] { "changing", "changing", "changed" }, raised);
                     Assert.Same(second, bar.Selected);
-                    Assert.True(calendar.Visible);
+                    yield return () => calendarPainted;
+                    Assert.Equal(FormBorderStyle.None, calendar.FormBorderStyle);
                     Assert.False(mail.Visible);
                 }
             }
