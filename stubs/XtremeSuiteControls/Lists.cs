@@ -3,6 +3,7 @@
 // same. Each item the caller is given stands for one Windows Forms item, the same object each time.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -10,8 +11,8 @@ using Forms = System.Windows.Forms;
 
 namespace XtremeSuiteControls
 {
-    // An item or node handed to the caller, kept in the Windows Forms item's Tag.
-    internal class Entry : ListViewItem, ListViewColumnHeader, TreeViewNode, TabControlItem, ListViewItems, ListViewColumnHeaders, TreeViewNodes, TabPaintManager, ToolTipContext
+    // An item, column, node or tab handed to the caller, kept in the Windows Forms item's Tag.
+    internal class Entry : TabControlItem, TabPaintManager, ToolTipContext
     {
         public readonly object Item;
 
@@ -20,10 +21,152 @@ namespace XtremeSuiteControls
             Item = item;
         }
 
-        public static Entry Of(Forms.ListViewItem item) { return item == null ? null : (Entry)(item.Tag as Entry ?? (item.Tag = new Entry(item))); }
-        public static Entry Of(ColumnHeader column) { return column == null ? null : (Entry)(column.Tag as Entry ?? (column.Tag = new Entry(column))); }
-        public static Entry Of(TreeNode node) { return node == null ? null : (Entry)(node.Tag as Entry ?? (node.Tag = new Entry(node))); }
+        public static Row Of(Forms.ListViewItem item) { return item == null ? null : (Row)(item.Tag as Row ?? (item.Tag = new Row(item))); }
+        public static Column Of(ColumnHeader column) { return column == null ? null : (Column)(column.Tag as Column ?? (column.Tag = new Column(column))); }
+        public static Node Of(TreeNode node) { return node == null ? null : (Node)(node.Tag as Node ?? (node.Tag = new Node(node))); }
         public static Entry Of(TabPage page) { return page == null ? null : (Entry)(page.Tag as Entry ?? (page.Tag = new Entry(page))); }
+    }
+
+    // The list view's row: its text is the first column's; its key, the item's name.
+    internal class Row : Entry, ListViewItem
+    {
+        public Row(Forms.ListViewItem item) : base(item) { }
+
+        private Forms.ListViewItem Shown { get { return (Forms.ListViewItem)Item; } }
+
+        public string Text { get { return Shown.Text; } set { Shown.Text = value; } }
+        public string Key { get { return Shown.Name; } set { Shown.Name = value; } }
+        public int Index { get { return Shown.Index + 1; } }
+        public bool Checked { get { return Shown.Checked; } set { Shown.Checked = value; } }
+    }
+
+    internal class Column : Entry, ListViewColumnHeader
+    {
+        public Column(ColumnHeader column) : base(column) { }
+
+        private ColumnHeader Shown { get { return (ColumnHeader)Item; } }
+
+        public string Text { get { return Shown.Text; } set { Shown.Text = value; } }
+        public string Key { get { return Shown.Name; } set { Shown.Name = value; } }
+        public int Index { get { return Shown.Index + 1; } }
+        public int Width { get { return Shown.Width; } set { Shown.Width = value; } }
+    }
+
+    internal class Node : Entry, TreeViewNode
+    {
+        public Node(TreeNode node) : base(node) { }
+
+        private TreeNode Shown { get { return (TreeNode)Item; } }
+
+        public string Text { get { return Shown.Text; } set { Shown.Text = value; } }
+        public string Key { get { return Shown.Name; } set { Shown.Name = value; } }
+        public TreeViewNode Parent { get { return Of(Shown.Parent); } }
+
+        public bool Expanded
+        {
+            get { return Shown.IsExpanded; }
+            set { if (value) Shown.Expand(); else Shown.Collapse(); }
+        }
+    }
+
+    // The rows or columns of a list view: a 1-based index or a key (the name) finds one.
+    internal class Members : ListViewItems, ListViewColumnHeaders
+    {
+        private readonly Forms.ListView.ListViewItemCollection rows;
+        private readonly Forms.ListView.ColumnHeaderCollection columns;
+
+        public Members(Forms.ListView.ListViewItemCollection rows) { this.rows = rows; }
+        public Members(Forms.ListView.ColumnHeaderCollection columns) { this.columns = columns; }
+
+        private IList List { get { return (IList)rows ?? columns; } }
+
+        // Left out, a new member goes last.
+        private int At(object index) { return index == null ? List.Count : Convert.ToInt32(index) - 1; }
+
+        private int Find(object index)
+        {
+            string key = index as string;
+            if (key == null)
+                return Convert.ToInt32(index) - 1;
+            int found = rows != null ? rows.IndexOfKey(key) : columns.IndexOfKey(key);
+            if (found < 0)
+                throw new ArgumentException("No member has the key " + key + ".");
+            return found;
+        }
+
+        ListViewItem ListViewItems.Add(object Index, object Key, object Text)
+        {
+            Forms.ListViewItem row = new Forms.ListViewItem(Text as string ?? "") { Name = Key as string ?? "" };
+            rows.Insert(At(Index), row);
+            return Entry.Of(row);
+        }
+
+        ListViewColumnHeader ListViewColumnHeaders.Add(object Index, object Key, object Text, object Width)
+        {
+            ColumnHeader column = new ColumnHeader { Text = Text as string ?? "", Name = Key as string ?? "", Width = Width == null ? 100 : Convert.ToInt32(Width) };
+            columns.Insert(At(Index), column);
+            return Entry.Of(column);
+        }
+
+        ListViewItem ListViewItems.this[object Index] { get { return Entry.Of(rows[Find(Index)]); } }
+        ListViewColumnHeader ListViewColumnHeaders.this[object Index] { get { return Entry.Of(columns[Find(Index)]); } }
+        public int Count { get { return List.Count; } }
+        public void Remove(object Index) { List.RemoveAt(Find(Index)); }
+        public void Clear() { List.Clear(); }
+    }
+
+    // Every node of a tree view, in the order shown when all are expanded.
+    internal class Nodes : TreeViewNodes
+    {
+        private readonly TreeNodeCollection roots;
+
+        public Nodes(TreeNodeCollection roots) { this.roots = roots; }
+
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in All(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        // A node given, a 1-based index or a key anywhere in the tree.
+        private TreeNode Find(object index)
+        {
+            Node node = index as Node;
+            string key = index as string;
+            if (node != null)
+                return (TreeNode)node.Item;
+            TreeNode found = key != null ? roots.Find(key, true).FirstOrDefault() : All(roots).ElementAtOrDefault(Convert.ToInt32(index) - 1);
+            if (found == null)
+                throw new ArgumentException("No node is " + index + ".");
+            return found;
+        }
+
+        // Without a relative, the node is the last root; a relative's children take it with
+        // xtpTreeChild, its siblings with the others (xtpTreeNext when left out).
+        public TreeViewNode Add(object Relative, object Relationship, object Key, object Text)
+        {
+            TreeNode node = new TreeNode(Text as string ?? "") { Name = Key as string ?? "" };
+            TreeNode relative = Relative == null ? null : Find(Relative);
+            TreeViewRelationship relationship = Relationship == null ? (relative == null ? TreeViewRelationship.xtpTreeLast : TreeViewRelationship.xtpTreeNext) : (TreeViewRelationship)Convert.ToInt32(Relationship);
+            TreeNodeCollection siblings = relative == null ? roots : relationship == TreeViewRelationship.xtpTreeChild ? relative.Nodes : relative.Parent != null ? relative.Parent.Nodes : roots;
+            switch (relationship)
+            {
+                case TreeViewRelationship.xtpTreeFirst: siblings.Insert(0, node); break;
+                case TreeViewRelationship.xtpTreeNext: siblings.Insert(relative == null ? siblings.Count : relative.Index + 1, node); break;
+                case TreeViewRelationship.xtpTreePrevious: siblings.Insert(relative == null ? 0 : relative.Index, node); break;
+                default: siblings.Add(node); break;
+            }
+            return Entry.Of(node);
+        }
+
+        public TreeViewNode this[object Index] { get { return Entry.Of(Find(Index)); } }
+        public int Count { get { return All(roots).Count(); } }
+        public void Remove(object Index) { Find(Index).Remove(); }
+        public void Clear() { roots.Clear(); }
     }
 
     [Guid("090a3488-82ab-4a93-9bf6-e61cc411c5c7")]
@@ -83,13 +226,13 @@ namespace XtremeSuiteControls
         private bool lockRedraw;
         public bool LockRedraw { get { return lockRedraw; } set { if (value == lockRedraw) return; lockRedraw = value; if (value) Box.BeginUpdate(); else Box.EndUpdate(); } }
 
-        public ListViewItems ListItems { get { return new Entry(Box.Items); } }
-        public ListViewColumnHeaders ColumnHeaders { get { return new Entry(Box.Columns); } }
+        public ListViewItems ListItems { get { return new Members(Box.Items); } }
+        public ListViewColumnHeaders ColumnHeaders { get { return new Members(Box.Columns); } }
 
         public ListViewItem SelectedItem
         {
             get { return Entry.Of(Box.SelectedItems.Cast<Forms.ListViewItem>().FirstOrDefault()); }
-            set { Box.SelectedItems.Clear(); if (value != null) ((Forms.ListViewItem)((Entry)value).Item).Selected = true; }
+            set { Box.SelectedItems.Clear(); if (value != null) ((Forms.ListViewItem)((Row)value).Item).Selected = true; }
         }
 
         public ListViewItem HitTest(float x, float y) { return Entry.Of(Box.GetItemAt((int)x, (int)y)); }
@@ -121,7 +264,13 @@ namespace XtremeSuiteControls
     {
         public TreeView() : base(typeof(_DTreeViewEvents), new Forms.TreeView())
         {
-            Tree.NodeMouseClick += (s, e) => Raise("NodeClick", Entry.Of(e.Node));
+            // Mono reports the click before it selects the node: the node clicked is selected first.
+            Tree.NodeMouseClick += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left)
+                    Tree.SelectedNode = e.Node;
+                Raise("NodeClick", Entry.Of(e.Node));
+            };
             Tree.AfterCheck += (s, e) => Raise("NodeCheck", Entry.Of(e.Node));
             Tree.AfterExpand += (s, e) => Raise("Expand", Entry.Of(e.Node));
             Tree.AfterCollapse += (s, e) => Raise("Collapse", Entry.Of(e.Node));
@@ -137,12 +286,12 @@ namespace XtremeSuiteControls
 
         private Forms.TreeView Tree { get { return (Forms.TreeView)Inner; } }
 
-        public TreeViewNodes Nodes { get { return new Entry(Tree.Nodes); } }
+        public TreeViewNodes Nodes { get { return new Nodes(Tree.Nodes); } }
 
         public TreeViewNode SelectedItem
         {
             get { return Entry.Of(Tree.SelectedNode); }
-            set { Tree.SelectedNode = value == null ? null : (TreeNode)((Entry)value).Item; }
+            set { Tree.SelectedNode = value == null ? null : (TreeNode)((Node)value).Item; }
         }
 
         public bool Checkboxes { get { return Tree.CheckBoxes; } set { Tree.CheckBoxes = value; } }
@@ -187,13 +336,15 @@ namespace XtremeSuiteControls
     public class TabControl : SuiteControl, _DTabControl
     {
         private readonly Entry paintManager = new Entry(null), toolTipContext = new Entry(null);
+        private bool coded;
 
         public TabControl() : base(typeof(_DTabControlEvents), new Forms.TabControl())
         {
-            // A handler of BeforeItemClick may keep the old tab.
+            // A handler of BeforeItemClick may keep the old tab the user leaves; the code's own
+            // choice is no click.
             Tabs.Selecting += (s, e) =>
             {
-                if (e.TabPage != null && Convert.ToBoolean(Raise("BeforeItemClick", Entry.Of(e.TabPage), false)[1]))
+                if (!coded && e.TabPage != null && Convert.ToBoolean(Raise("BeforeItemClick", Entry.Of(e.TabPage), false)[1]))
                     e.Cancel = true;
             };
             Tabs.SelectedIndexChanged += delegate { Raise("SelectedChanged", Selected); };
@@ -221,7 +372,11 @@ namespace XtremeSuiteControls
 
         public TabControlItem Item(int index) { return Entry.Of(Tabs.TabPages[index]); }
         public TabControlItem Selected { get { return Entry.Of(Tabs.SelectedTab); } }
-        public int SelectedItem { get { return Tabs.SelectedIndex; } set { Tabs.SelectedIndex = value; } }
+        public int SelectedItem
+        {
+            get { return Tabs.SelectedIndex; }
+            set { coded = true; try { Tabs.SelectedIndex = value; } finally { coded = false; } }
+        }
         public void RemoveItem(int index) { Tabs.TabPages.RemoveAt(index); }
         public void RemoveAll() { Tabs.TabPages.Clear(); }
 
@@ -277,13 +432,26 @@ namespace XtremeSuiteControls
 
         public TabControlPage() : base(typeof(_DTabControlPageEvents), new Panel()) { }
 
-        // The page is the background of its host window: the controls placed on the host show over it.
+        // The page is the background of its host window: the controls placed on the page, and on
+        // the host beside it, show over it whatever the order they are added in.
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
             SendToBack();
-            if (Parent != null)
-                Parent.ControlAdded += delegate { SendToBack(); };
+            if (Parent == null)
+                return;
+            Control wrapper = Parent;
+            wrapper.ControlAdded += delegate { SendToBack(); };
+            wrapper.ParentChanged += delegate { Behind(wrapper); };
+            Behind(wrapper);
+        }
+
+        private static void Behind(Control wrapper)
+        {
+            if (wrapper.Parent == null)
+                return;
+            wrapper.SendToBack();
+            wrapper.Parent.ControlAdded += delegate { wrapper.SendToBack(); };
         }
 
         public stdole.StdPicture Picture

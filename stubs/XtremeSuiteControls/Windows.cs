@@ -130,6 +130,7 @@ namespace XtremeSuiteControls
         public int ShowDialog()
         {
             int result = IDCANCEL;
+            bool closed = false;
             shown = new Dictionary<int, ButtonBase>();
             bool cancellable = AllowCancellation || (CommonButtons & TaskDialogCommonButtons.xtpTaskButtonCancel) != 0;
             using (dialog = new Form { Text = WindowTitle, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ControlBox = cancellable, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, ShowInTaskbar = false })
@@ -184,6 +185,7 @@ namespace XtremeSuiteControls
                         if (Convert.ToBoolean(Raise("ButtonClicked", id, (object)true)[1]))
                         {
                             result = id;
+                            closed = true;
                             dialog.Close();
                         }
                     };
@@ -200,7 +202,11 @@ namespace XtremeSuiteControls
                         start = DateTime.Now;
                 };
                 dialog.Load += delegate { Raise("Constructed"); if (EnableCallbackTimer) timer.Start(); };
-                dialog.FormClosing += (s, e) => e.Cancel = result == IDCANCEL && !cancellable;
+                // Escape and the close box end the dialog as Cancel where it may be cancelled, and
+                // ButtonClicked may keep it open.
+                dialog.KeyPreview = true;
+                dialog.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) dialog.Close(); };
+                dialog.FormClosing += (s, e) => e.Cancel = !closed && (!cancellable || !Convert.ToBoolean(Raise("ButtonClicked", IDCANCEL, (object)true)[1]));
                 dialog.ShowDialog(FindForm());
                 timer.Dispose();
                 InputBoxText = input.Text;
@@ -439,7 +445,7 @@ namespace XtremeSuiteControls
     [Guid("85dc6318-3d17-400c-bc91-f74909a4b642")]
     public class WebBrowser : SuiteControl, _DWebBrowser
     {
-        private const int READYSTATE_UNINITIALIZED = 0, READYSTATE_COMPLETE = 4;
+        private const int READYSTATE_UNINITIALIZED = 0, READYSTATE_COMPLETE = 4, CSC_NAVIGATEFORWARD = 1, CSC_NAVIGATEBACK = 2;
         private readonly List<string> history = new List<string>();
         private int current = -1, readyState = READYSTATE_UNINITIALIZED;
         private object external;
@@ -454,7 +460,17 @@ namespace XtremeSuiteControls
                 history.RemoveRange(current + 1, history.Count - current - 1);
                 history.Add(uRL);
                 current = history.Count - 1;
+                Moved();
             }
+        }
+
+        // After each navigation: whether Back and Forward lead anywhere, and the page's title, its
+        // address, as no page is rendered.
+        private void Moved()
+        {
+            Raise("CommandStateChange", CSC_NAVIGATEFORWARD, current < history.Count - 1);
+            Raise("CommandStateChange", CSC_NAVIGATEBACK, current > 0);
+            Raise("TitleChange", LocationURL);
         }
 
         // BeforeNavigate2 may cancel; the page then is the current one, complete.
@@ -471,8 +487,8 @@ namespace XtremeSuiteControls
             return true;
         }
 
-        public void GoBack() { if (current > 0 && Go(history[current - 1], null, null, null, null)) current--; }
-        public void GoForward() { if (current < history.Count - 1 && Go(history[current + 1], null, null, null, null)) current++; }
+        public void GoBack() { if (current > 0 && Go(history[current - 1], null, null, null, null)) { current--; Moved(); } }
+        public void GoForward() { if (current < history.Count - 1 && Go(history[current + 1], null, null, null, null)) { current++; Moved(); } }
         public void GoHome() { Navigate("about:blank", null, null, null, null); }
         public void GoSearch() { GoHome(); }
         public new void Refresh() { if (current >= 0) Raise("DocumentComplete", this, (object)LocationURL); }

@@ -55,6 +55,9 @@ namespace XtremeSuiteControls
 
     public enum TreeViewLabelEdit { xtpTreeLabelEditAutomatic = 0, xtpTreeLabelEditManual = 1 }
 
+    // Where Nodes.Add puts a node: among the relative's siblings, or last among its children.
+    public enum TreeViewRelationship { xtpTreeFirst = 0, xtpTreeLast = 1, xtpTreeNext = 2, xtpTreePrevious = 3, xtpTreeChild = 4 }
+
     public enum TreeViewLinesStyle { xtpTreeNoLines = 0, xtpTreeLines = 1, xtpTreeRootLines = 2 }
 
     public enum UpDownAlignment { }
@@ -89,20 +92,40 @@ namespace XtremeSuiteControls
     {
     }
 
+    // A list view's caller fills it through its ColumnHeaders and ListItems: indexes count from 1,
+    // and a key (a string) finds a member too.
     public interface ListViewColumnHeader
     {
+        string Text { get; set; }
+        string Key { get; set; }
+        int Index { get; }
+        int Width { get; set; }
     }
 
     public interface ListViewColumnHeaders
     {
+        ListViewColumnHeader Add(object Index = null, object Key = null, object Text = null, object Width = null);
+        ListViewColumnHeader this[object Index] { get; }
+        int Count { get; }
+        void Remove(object Index);
+        void Clear();
     }
 
     public interface ListViewItem
     {
+        string Text { get; set; }
+        string Key { get; set; }
+        int Index { get; }
+        bool Checked { get; set; }
     }
 
     public interface ListViewItems
     {
+        ListViewItem Add(object Index = null, object Key = null, object Text = null);
+        ListViewItem this[object Index] { get; }
+        int Count { get; }
+        void Remove(object Index);
+        void Clear();
     }
 
     public interface PopupControlItem
@@ -121,12 +144,23 @@ namespace XtremeSuiteControls
     {
     }
 
+    // A tree view's caller fills it through its Nodes, which holds every node of the tree in
+    // order: indexes count from 1, and a key finds a node anywhere in the tree.
     public interface TreeViewNode
     {
+        string Text { get; set; }
+        string Key { get; set; }
+        bool Expanded { get; set; }
+        TreeViewNode Parent { get; }
     }
 
     public interface TreeViewNodes
     {
+        TreeViewNode Add(object Relative = null, object Relationship = null, object Key = null, object Text = null);
+        TreeViewNode this[object Index] { get; }
+        int Count { get; }
+        void Remove(object Index);
+        void Clear();
     }
 
     public interface _DCheckBox

@@ -22,16 +22,19 @@ namespace Mindmap3D.Tests
                 list.View = ListViewStyle.xtpListViewReport;
                 list.FullRowSelect = true;
                 System.Windows.Forms.ListView shown = Ui.All(form).OfType<System.Windows.Forms.ListView>().Single();
-                shown.Columns.Add("Name", 200);
-                shown.Columns.Add("Size", 100);
-                foreach (string[] row in new[] { new[] { "b.txt", "20" }, new[] { "a.txt", "10" }, new[] { "c.txt", "5" } })
-                    shown.Items.Add(new System.Windows.Forms.ListViewItem(row));
-                list.SortKey = 1;
+                list.ColumnHeaders.Add(null, "name", "Name", 200);
+                list.ColumnHeaders.Add(1, "size", "Size");
+                foreach (string name in new[] { "b.txt", "a.txt", "c.txt", "d.txt" })
+                    list.ListItems.Add(null, name, name);
+                list.ListItems.Remove("d.txt");
+                list.SortKey = 0;
                 list.Sorted = true;
                 Ui.Run(form, Script());
                 IEnumerable<Func<bool>> Script()
                 {
                     Assert.Equal(View.Details, shown.View);
+                    Assert.Equal(new[] { "Size", "Name" }, shown.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                    Assert.Equal(new[] { 2, 3 }, new[] { list.ColumnHeaders.Count, list.ListItems.Count });
                     Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, shown.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text));
                     Rectangle second = shown.Items[1].Bounds;
                     Ui.MoveTo(shown, second.X + 20, second.Y + second.Height / 2);
@@ -40,6 +43,9 @@ namespace Mindmap3D.Tests
                     Assert.Same(clicked[0], list.SelectedItem);
                     Assert.Same(clicked[0], list.HitTest(second.X + 20, second.Y + 2));
                     Assert.Same(clicked[0], list.FindItem("b.", null, null, true));
+                    Assert.Same(clicked[0], list.ListItems["b.txt"]);
+                    Assert.Equal("b.txt", clicked[0].Text);
+                    Assert.Equal(2, clicked[0].Index);
                 }
             }
         }
@@ -52,10 +58,13 @@ namespace Mindmap3D.Tests
             using (Form form = Ui.Host(tree))
             {
                 System.Windows.Forms.TreeView shown = Ui.All(form).OfType<System.Windows.Forms.TreeView>().Single();
-                TreeNode root = shown.Nodes.Add("Maps");
-                root.Nodes.Add("Ideas");
-                tree.NodeClick += (s, e) => raised.Add("click " + (e.node == tree.HitTest(root.Bounds.X + 2, root.Bounds.Y + 2)));
-                tree.Expand += (s, e) => raised.Add("expand " + (e.node == tree.SelectedItem));
+                TreeViewNode first = tree.Nodes.Add(null, null, "notes", "Notes");
+                TreeViewNode maps = tree.Nodes.Add(first, TreeViewRelationship.xtpTreePrevious, "maps", "Maps");
+                TreeViewNode ideas = tree.Nodes.Add("maps", TreeViewRelationship.xtpTreeChild, "ideas", "Ideas");
+                tree.SelectedItem = first;
+                TreeNode root = shown.Nodes[0];
+                tree.NodeClick += (s, e) => raised.Add("click " + e.node.Text + " " + (e.node == tree.SelectedItem));
+                tree.Expand += (s, e) => raised.Add("expand " + e.node.Text + " " + (e.node == tree.SelectedItem));
                 tree.PathSeparator = "/";
                 Ui.Run(form, Script());
                 IEnumerable<Func<bool>> Script()
@@ -67,8 +76,12 @@ namespace Mindmap3D.Tests
                     yield return Ui.Focus(shown);
                     Ui.X("key Right");
                     yield return () => raised.Count == 2;
-                    Assert.Equal(new[] { "click True", "expand True" }, raised);
-                    Assert.True(root.IsExpanded);
+                    Assert.Equal(new[] { "click Maps True", "expand Maps True" }, raised);
+                    Assert.True(maps.Expanded);
+                    Assert.Same(maps, ideas.Parent);
+                    Assert.Equal(new[] { "Maps", "Ideas", "Notes" }, Enumerable.Range(1, tree.Nodes.Count).Select(i => tree.Nodes[i].Text));
+                    tree.Nodes.Remove("maps");
+                    Assert.Equal(1, tree.Nodes.Count);
                 }
             }
         }
@@ -105,6 +118,9 @@ namespace Mindmap3D.Tests
                     Assert.Equal(new[] { "before True", "before True", "changed True" }, raised);
                     Assert.Same(second, tabs.Selected);
                     Assert.True(tasks.Visible);
+                    tabs.SelectedItem = 0;
+                    Assert.Same(first, tabs.Selected);
+                    Assert.Equal(4, raised.Count);
                 }
             }
         }
@@ -117,13 +133,16 @@ namespace Mindmap3D.Tests
             List<string> raised = new List<string>();
             page.MouseDownEvent += (s, e) => raised.Add("down " + e.button);
             page.MouseUpEvent += (s, e) => raised.Add("up " + e.button);
+            Button later = new Button { Text = "Later", Bounds = new Rectangle(300, 10, 80, 30) };
             using (Form form = Ui.Host(page))
             {
                 page.Controls.Add(ok);
+                form.Controls.Add(later);
                 Ui.Run(form, Script());
                 IEnumerable<Func<bool>> Script()
                 {
                     Assert.Same(ok, page.GetChildAtPoint(new Point(20, 20)));
+                    Assert.Same(later, form.GetChildAtPoint(new Point(320, 20)));
                     Ui.MoveTo(page, 300, 200);
                     Ui.X("click 1");
                     yield return () => raised.Count == 2;

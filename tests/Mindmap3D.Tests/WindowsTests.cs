@@ -58,6 +58,15 @@ namespace Mindmap3D.Tests
                     Assert.Equal(11, task.DefaultRadioButton);
                     Assert.True(task.VerifyCheckState);
                     Assert.Equal("report", task.InputBoxText);
+                    // Escape ends it as Cancel, which ButtonClicked hears.
+                    answer = 0;
+                    form.BeginInvoke((Action)(() => answer = task.ShowDialog()));
+                    yield return () => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Export")) != null && dialog.Visible;
+                    yield return Ui.Pause(300);
+                    Ui.X("key Escape");
+                    yield return () => answer != 0;
+                    Assert.Equal(2, answer);
+                    Assert.Equal("button 2", raised.Last());
                 }
             }
         }
@@ -100,6 +109,10 @@ namespace Mindmap3D.Tests
             browser.BeforeNavigate2 += (s, e) => { raised.Add("before " + e.uRL); e.cancel = (string)e.uRL == "http://blocked/"; };
             browser.NavigateComplete2 += (s, e) => raised.Add("navigated " + e.uRL);
             browser.DocumentComplete += (s, e) => raised.Add("complete " + e.uRL);
+            Dictionary<int, bool> commands = new Dictionary<int, bool>();
+            string title = null;
+            browser.CommandStateChange += (s, e) => commands[e.command] = e.enable;
+            browser.TitleChange += (s, e) => title = e.title;
             using (Form form = Ui.Host(browser))
             {
                 Ui.Run(form, Script());
@@ -111,8 +124,12 @@ namespace Mindmap3D.Tests
                     Assert.Equal("http://b/", browser.LocationURL);
                     browser.GoBack();
                     Assert.Equal("http://a/", browser.LocationURL);
+                    // 1 is Forward, 2 is Back.
+                    Assert.Equal(new[] { true, false }, new[] { commands[1], commands[2] });
                     browser.GoForward();
                     Assert.Equal("http://b/", browser.LocationURL);
+                    Assert.Equal(new[] { false, true }, new[] { commands[1], commands[2] });
+                    Assert.Equal("http://b/", title);
                     Assert.Equal(4, browser.ReadyState);
                     Assert.False(browser.Busy);
                     Assert.Contains(Ui.All(form).OfType<Label>(), l => l.Text == "http://b/");
