@@ -124,7 +124,9 @@ namespace XtremeShortcutBar
 
         private void ShowWindows()
         {
-            foreach (BarItem item in items.Where(i => i.Window != null && hostShown))
+            if (!hostShown)
+                return;
+            foreach (BarItem item in items.Where(i => i.Window != null))
             {
                 // A window made outside the host is shown inside it first, so that hiding it
                 // takes it off the screen too.

@@ -118,9 +118,11 @@ namespace XtremeSuiteControls
             // text. Keys in the open list only move through it: the pick is made when it closes.
             Box.SelectedIndexChanged += delegate
             {
-                if (Box.Focused && !Box.DroppedDown)
+                if (Box.DroppedDown)
+                    return;
+                if (Box.Focused)
                     Pick();
-                else if (!Box.DroppedDown)
+                else
                     picked = Box.SelectedIndex;
             };
             Box.DropDownClosed += delegate { BeginInvoke((Action)Pick); };

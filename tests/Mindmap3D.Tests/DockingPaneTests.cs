@@ -121,22 +121,8 @@ namespace Mindmap3D.Tests
                     Assert.Equal(below.Y, popup.y);
                     // The caption buttons show their glyphs in the caption's text colour.
                     foreach (Button button in new[] { menu, CaptionButton(Box(form, 5), "x") })
-                        Assert.True(Drawn(button), button.Text + " shows no glyph");
+                        Assert.True(Ui.Shows(button, button.ClientRectangle, p => p.ToArgb() == button.ForeColor.ToArgb()), button.Text + " shows no glyph");
                 }
-            }
-        }
-
-        static bool Drawn(Button button)
-        {
-            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(button.Width, button.Height))
-            {
-                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
-                    g.CopyFromScreen(button.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, shot.Size);
-                for (int x = 0; x < shot.Width; x++)
-                    for (int y = 0; y < shot.Height; y++)
-                        if (shot.GetPixel(x, y).ToArgb() == button.ForeColor.ToArgb())
-                            return true;
-                return false;
             }
         }
 

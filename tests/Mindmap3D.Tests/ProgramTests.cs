@@ -140,28 +140,14 @@ namespace Mindmap3D.Tests
                     yield return Ui.Open(Ui.Item(main, "&View"), item);
                     Assert.Equal(shown, ((ToolStripMenuItem)item).Checked);
                     yield return Ui.Pause(300);
-                    Assert.Equal(shown, CheckMarkDrawn(item));
+                    // Dark pixels in the item's image margin are its check mark.
+                    Assert.Equal(shown, Ui.Shows(item.Owner, new Rectangle(item.Bounds.Location, new Size(item.Bounds.Height, item.Bounds.Height)), p => p.GetBrightness() < 0.3));
                     // The message pane shows the description of the item under the pointer.
                     Ui.MoveTo(item.Owner, item.Bounds.X + 20, item.Bounds.Y + item.Bounds.Height / 2);
                     yield return () => status.Items[0].Text == "Show or hide the status bar";
                     Ui.Click(Ui.Item(main, "&View"));
                     yield return () => !Ui.Item(main, "Status Bar").Visible;
                 }
-            }
-        }
-
-        // Dark pixels in the item's image margin, where its check mark is drawn.
-        static bool CheckMarkDrawn(ToolStripItem item)
-        {
-            using (Bitmap shot = new Bitmap(item.Bounds.Height, item.Bounds.Height))
-            {
-                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
-                    g.CopyFromScreen(item.Owner.PointToScreen(item.Bounds.Location), Point.Empty, shot.Size);
-                for (int x = 0; x < shot.Width; x++)
-                    for (int y = 0; y < shot.Height; y++)
-                        if (shot.GetPixel(x, y).GetBrightness() < 0.3)
-                            return true;
-                return false;
             }
         }
 

@@ -162,6 +162,21 @@ namespace Mindmap3D.Tests
             return form;
         }
 
+        // Whether a pixel on the screen, in that area of the control, is one that the test asks for.
+        public static bool Shows(Control control, System.Drawing.Rectangle area, Func<System.Drawing.Color, bool> pixel)
+        {
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(area.Width, area.Height))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
+                    g.CopyFromScreen(control.PointToScreen(area.Location), System.Drawing.Point.Empty, shot.Size);
+                for (int x = 0; x < shot.Width; x++)
+                    for (int y = 0; y < shot.Height; y++)
+                        if (pixel(shot.GetPixel(x, y)))
+                            return true;
+                return false;
+            }
+        }
+
         // The controls under root, depth first.
         public static IEnumerable<Control> All(Control root)
         {
