@@ -73,12 +73,13 @@ namespace XtremeDockingPane
         private readonly DockingPane owner;
         private readonly List<PaneItem> panes = new List<PaneItem>();
         private readonly Panel caption = new Panel { Dock = DockStyle.Top, Height = 20 };
-        private readonly Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft };
+        private readonly Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
         private readonly Button close = new Button { Dock = DockStyle.Right, Width = 20, Text = "x", FlatStyle = FlatStyle.Flat };
         private readonly Button menu = new Button { Dock = DockStyle.Right, Width = 20, Text = "v", FlatStyle = FlatStyle.Flat };
         private readonly FlowLayoutPanel tabs = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 24 };
         private readonly Panel content = new Panel { Dock = DockStyle.Fill };
         private PaneItem selected;
+        private Image icon;
 
         public Group(DockingPane owner)
         {
@@ -102,6 +103,8 @@ namespace XtremeDockingPane
             content.ControlAdded += (s, e) => e.Control.Enter += delegate { if (selected != null) owner.Activate(selected); };
             close.Paint += (s, e) => DrawGlyph(close, e.Graphics);
             menu.Paint += (s, e) => DrawGlyph(menu, e.Graphics);
+            // The icon stands in the title's left padding: a label's own image would move with its text.
+            title.Paint += (s, e) => { if (icon != null) e.Graphics.DrawImage(icon, 1, (title.Height - icon.Height) / 2); };
             ApplyTheme(owner);
         }
 
@@ -167,8 +170,9 @@ namespace XtremeDockingPane
 
             title.Text = selected.Title;
             ActiveX.ImageManagerIcons icons = owner.Icons as ActiveX.ImageManagerIcons;
-            title.Image = icons != null ? icons.GetImage(selected.Id) : null;
-            title.Padding = new Padding(title.Image != null ? 18 : 0, 0, 0, 0);
+            icon = icons != null ? icons.GetImage(selected.Id) : null;
+            title.Padding = new Padding(icon != null ? 18 : 0, 0, 0, 0);
+            title.Invalidate();
             close.Visible = (selected.Options & PaneOptions.PaneNoCloseable) == 0;
             menu.Visible = (selected.Options & PaneOptions.PaneHasMenuButton) != 0;
 

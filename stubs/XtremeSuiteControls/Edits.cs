@@ -128,7 +128,9 @@ namespace XtremeSuiteControls
             Box.DropDownClosed += delegate { BeginInvoke((Action)Pick); };
             Box.TextUpdate += delegate { Raise("Change"); };
             Box.DropDown += delegate { Raise("DropDown"); };
-            Box.KeyPress += (s, e) => e.Handled |= Locked;
+            // Mono's edit box forgets the item on any key it is given, even Return or Escape,
+            // which close the list and change no text.
+            Box.KeyPress += (s, e) => e.Handled |= Locked || e.KeyChar == '\r' || e.KeyChar == '\x1b';
         }
 
         private Forms.ComboBox Box { get { return (Forms.ComboBox)Inner; } }

@@ -56,7 +56,18 @@ namespace XtremeSuiteControls
             }
         }
 
-        public int Value { get { return Bar.Value; } set { Bar.Value = value; } }
+        // The bar refuses a value below Min; one above Max, within the page it adds, is refused here.
+        public int Value
+        {
+            get { return Bar.Value; }
+            set
+            {
+                if (value > max)
+                    throw new ArgumentOutOfRangeException("Value", value, "Value is above Max.");
+                Bar.Value = value;
+            }
+        }
+
         public int _Value { get { return Value; } set { Value = value; } }
         public int Min { get { return Bar.Minimum; } set { Bar.Minimum = value; } }
         public int Max { get { return max; } set { max = value; Range(); } }
