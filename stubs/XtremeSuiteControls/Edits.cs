@@ -126,7 +126,8 @@ namespace XtremeSuiteControls
                     picked = Box.SelectedIndex;
             };
             Box.DropDownClosed += delegate { BeginInvoke((Action)Pick); };
-            Box.TextUpdate += delegate { Raise("Change"); };
+            // Text the user edits shows no item: picking one after it is a change.
+            Box.TextUpdate += delegate { picked = Box.SelectedIndex; Raise("Change"); };
             Box.DropDown += delegate { Raise("DropDown"); };
             // Mono's edit box forgets the item on any key it is given, even Return or Escape,
             // which close the list and change no text.

@@ -182,7 +182,7 @@ namespace Mindmap3D.Tests
         {
             AxComboBox combo = new AxComboBox();
             List<string> picked = new List<string>();
-            combo.ClickEvent += (s, e) => picked.Add(combo.get_List(combo.ListIndex) + "=" + combo.get_ItemData(combo.ListIndex));
+            combo.ClickEvent += (s, e) => picked.Add(combo.ListIndex < 0 ? "none" : combo.get_List(combo.ListIndex) + "=" + combo.get_ItemData(combo.ListIndex));
             using (Form form = Ui.Host(combo))
             {
                 combo.Style = XtremeSuiteControls.ComboBoxStyle.xtpComboDropDownList;
@@ -216,18 +216,19 @@ namespace Mindmap3D.Tests
                     yield return () => picked.Count == 2;
                     yield return Ui.Pause(300);
                     Assert.Equal(new[] { "kiwi=0", "pear=4" }, picked);
-                    // The editable box keeps the item picked from the open list by Return, and the
-                    // list opened and closed by Escape picks nothing.
+                    // The editable box keeps the item picked from the open list by Return; after an
+                    // edit, the list opened and closed by Escape picks nothing.
                     combo.Style = XtremeSuiteControls.ComboBoxStyle.xtpComboDropDown;
                     yield return Ui.Focus(Ui.All(form).OfType<System.Windows.Forms.ComboBox>().Single());
                     System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Up Return"); });
                     Ui.X("key alt+Down");
                     yield return () => picked.Count == 3;
+                    Assert.Equal("kiwi", combo.get_List(combo.ListIndex));
+                    Ui.X("key End type x");
                     System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Escape"); });
                     Ui.X("key alt+Down");
                     yield return Ui.Pause(1500);
                     Assert.Equal(new[] { "kiwi=0", "pear=4", "kiwi=0" }, picked);
-                    Assert.Equal("kiwi", combo.get_List(combo.ListIndex));
                     combo.RemoveItem(1);
                     Assert.Equal("kiwi", combo.get_List(1));
                 }
