@@ -204,14 +204,14 @@ namespace Mindmap3D.Tests
                     // The open list runs a loop of its own, in which the script doesn't run.
                     System.Windows.Forms.ComboBox shown = Ui.All(form).OfType<System.Windows.Forms.ComboBox>().Single();
                     Point fig = shown.PointToScreen(new Point(20, shown.Height + shown.ItemHeight * 3 / 2));
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("mousemove " + fig.X + " " + fig.Y + " click 1"); });
+                    Ui.Later("mousemove " + fig.X + " " + fig.Y + " click 1");
                     Ui.Click(shown);
                     yield return () => picked.LastOrDefault() == "fig=3";
                     picked.Clear();
                     // Keys pick too, on the closed box and in the open list, each pick once.
                     Ui.X("key Down");
                     yield return () => picked.Count == 1;
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Down Return"); });
+                    Ui.Later("key Down Return");
                     Ui.X("key alt+Down");
                     yield return () => picked.Count == 2;
                     yield return Ui.Pause(300);
@@ -219,13 +219,13 @@ namespace Mindmap3D.Tests
                     // The editable box keeps the item picked from the open list by Return; after an
                     // edit, the list opened and closed by Escape picks nothing.
                     combo.Style = XtremeSuiteControls.ComboBoxStyle.xtpComboDropDown;
-                    yield return Ui.Focus(Ui.All(form).OfType<System.Windows.Forms.ComboBox>().Single());
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Up Return"); });
+                    yield return Ui.Focus(shown);
+                    Ui.Later("key Up Return");
                     Ui.X("key alt+Down");
                     yield return () => picked.Count == 3;
                     Assert.Equal("kiwi", combo.get_List(combo.ListIndex));
                     Ui.X("key End type x");
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Escape"); });
+                    Ui.Later("key Escape");
                     Ui.X("key alt+Down");
                     yield return Ui.Pause(1500);
                     Assert.Equal(new[] { "kiwi=0", "pear=4", "kiwi=0" }, picked);
@@ -291,7 +291,7 @@ namespace Mindmap3D.Tests
                     System.Windows.Forms.Button shown = Ui.All(form).OfType<System.Windows.Forms.Button>().Single();
                     Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), shown.BackColor.ToArgb());
                     // The dialog runs a loop of its own, in which the script doesn't run.
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1500); Ui.X("key Return"); });
+                    Ui.Later("key Return", 1500);
                     Ui.Click(shown);
                     yield return () => picked.Count == 1;
                     Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), picked.Single().ToArgb());

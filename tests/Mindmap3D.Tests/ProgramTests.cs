@@ -168,7 +168,7 @@ namespace Mindmap3D.Tests
                     // colour is picked from another thread.
                     Point below = menuButton.PointToScreen(new Point(0, menuButton.Height));
                     Point popup = main.PointToScreen(new Point(below.X - main.Left - 4, below.Y - main.Top - main.PaneManager.Top + 6));
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("mousemove " + (popup.X + 40) + " " + (popup.Y + 30) + " click 1"); });
+                    Ui.Later("mousemove " + (popup.X + 40) + " " + (popup.Y + 30) + " click 1");
                     Ui.Click(menuButton);
                     yield return () => box.BackColor != main.MyColor[3];
                     Assert.Equal(id, main.PaneManager.ActivePane.Id);

@@ -191,14 +191,14 @@ namespace Mindmap3D.Tests
                     raised.Clear();
                     // The open calendar may run a loop of its own, in which the script doesn't run.
                     Point day = shown.PointToScreen(new Point(60, shown.Height + 100));
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("mousemove " + day.X + " " + day.Y + " click 1"); });
+                    Ui.Later("mousemove " + day.X + " " + day.Y + " click 1");
                     Ui.MoveTo(shown, shown.Width - 8, shown.Height / 2);
                     Ui.X("click 1");
                     yield return () => raised.Contains("close-up");
                     Assert.NotEqual(new DateTime(2025, 2, 28), (DateTime)picker.Value);
                     Assert.Equal(new[] { "drop-down", "change", "close-up" }, raised);
                     // Escape closes it without a change.
-                    System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(1000); Ui.X("key Escape"); });
+                    Ui.Later("key Escape");
                     Ui.MoveTo(shown, shown.Width - 8, shown.Height / 2);
                     Ui.X("click 1");
                     yield return () => raised.Count == 5;

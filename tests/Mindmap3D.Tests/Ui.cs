@@ -72,6 +72,12 @@ namespace Mindmap3D.Tests
                 p.WaitForExit();
         }
 
+        // For a nested loop (an open list, a menu, a modal dialog) that holds the script until it ends.
+        public static void Later(string arguments, int milliseconds = 1000)
+        {
+            System.Threading.Tasks.Task.Run(() => { System.Threading.Thread.Sleep(milliseconds); X(arguments); });
+        }
+
         public static void MoveTo(Control control, int x, int y)
         {
             System.Drawing.Point p = control.PointToScreen(new System.Drawing.Point(x, y));
