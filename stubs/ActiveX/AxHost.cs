@@ -20,6 +20,8 @@ namespace System.Windows.Forms
         protected AxHost(string clsid)
         {
             this.clsid = new Guid(clsid);
+            // The focus goes to the hosted control: Tab passes the wrapper and stops inside it.
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         [AttributeUsage(AttributeTargets.Class, Inherited = false)]

@@ -80,7 +80,7 @@ namespace XtremeCommandBars
             get
             {
                 if (menuBar == null)
-                    menuBar = new BarItem(this, AddStrip(new MenuStrip(), DockStyle.Top));
+                    menuBar = new BarItem(this, AddStrip(new MenuBar(), DockStyle.Top));
                 return menuBar;
             }
         }
@@ -89,7 +89,7 @@ namespace XtremeCommandBars
         {
             DockStyle dock = position == XTPBarPosition.xtpBarBottom ? DockStyle.Bottom : position == XTPBarPosition.xtpBarLeft ? DockStyle.Left
                 : position == XTPBarPosition.xtpBarRight ? DockStyle.Right : DockStyle.Top;
-            return new BarItem(this, AddStrip(new ToolStrip { Name = name, Text = name }, dock));
+            return new BarItem(this, AddStrip(new ToolBar { Name = name, Text = name }, dock));
         }
 
         // The bars dock before everything else on the host, the menu bar first, in the order made,
@@ -304,6 +304,24 @@ namespace XtremeCommandBars
                 tabs.SelectedTab = active;
         }
         #endregion
+
+        // Mono's strips take a letter of an item's caption as a click whether Alt is held or not;
+        // the bars take it only with Alt, or while they hold the focus, so that the other letters
+        // reach the window that has the focus.
+        private static bool TakesMnemonic(Control bar)
+        {
+            return (ModifierKeys & Keys.Alt) != 0 || bar.ContainsFocus;
+        }
+
+        private class MenuBar : MenuStrip
+        {
+            protected override bool ProcessMnemonic(char charCode) { return TakesMnemonic(this) && base.ProcessMnemonic(charCode); }
+        }
+
+        private class ToolBar : ToolStrip
+        {
+            protected override bool ProcessMnemonic(char charCode) { return TakesMnemonic(this) && base.ProcessMnemonic(charCode); }
+        }
 
         private class Workspace : TabWorkspace
         {

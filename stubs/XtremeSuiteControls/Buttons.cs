@@ -41,7 +41,7 @@ namespace XtremeSuiteControls
     [Guid("66da4ec7-a56d-4b4a-82d1-a7e955dd35c7")]
     public class RadioButton : SuiteControl, _DRadioButton
     {
-        public RadioButton() : base(typeof(_DRadioButtonEvents), new Forms.RadioButton())
+        public RadioButton() : base(typeof(_DRadioButtonEvents), new Alone())
         {
             // Each radio button has a host window of its own: the others on the form beside it
             // are cleared here, as Windows Forms clears the ones in the same container.
@@ -56,6 +56,22 @@ namespace XtremeSuiteControls
                             other.Value = false;
                     }
             };
+        }
+
+        // Windows Forms' radio button checks itself when it takes the focus with none beside it
+        // checked, and stops Tab only while checked. Alone in its window, this one stops Tab
+        // checked or not and takes the focus as it is; a click or space checks it.
+        private class Alone : Forms.RadioButton
+        {
+            public Alone() { TabStop = true; }
+
+            protected override void OnEnter(System.EventArgs e) { }
+
+            protected override void OnCheckedChanged(System.EventArgs e)
+            {
+                TabStop = true;
+                base.OnCheckedChanged(e);
+            }
         }
 
         private Forms.RadioButton Button { get { return (Forms.RadioButton)Inner; } }

@@ -63,6 +63,7 @@ namespace Mindmap3D.Tests
         {
             AxRadioButton first = new AxRadioButton(), second = new AxRadioButton();
             List<string> clicked = new List<string>();
+            first.ClickEvent += (s, e) => clicked.Add(first.Caption);
             second.ClickEvent += (s, e) => clicked.Add(second.Caption);
             using (Form form = Ui.Host(first, second))
             {
@@ -77,6 +78,45 @@ namespace Mindmap3D.Tests
                     yield return () => clicked.Count == 1;
                     Assert.True(second.Value);
                     Assert.False(first.Value);
+                    // Tab stops on the unchecked one and leaves it as it is; space chooses it.
+                    Ui.X("key Tab");
+                    yield return Ui.Pause(300);
+                    Assert.False(first.Value);
+                    Ui.X("key space");
+                    yield return () => clicked.Count == 2;
+                    Assert.Equal(new[] { "Right", "Left" }, clicked);
+                    Assert.True(first.Value);
+                    Assert.False(second.Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void TabMovesStraightIntoEachHostedControl()
+        {
+            AxFlatEdit edit = new AxFlatEdit();
+            AxPushButton button = new AxPushButton();
+            AxCheckBox check = new AxCheckBox();
+            List<string> clicked = new List<string>();
+            button.ClickEvent += (s, e) => clicked.Add("button");
+            check.ClickEvent += (s, e) => clicked.Add("check");
+            using (Form form = Ui.Host(edit, button, check))
+            {
+                foreach (Control wrapper in form.Controls)
+                    wrapper.Dock = DockStyle.Top;
+                Ui.Run(form, Script());
+                IEnumerable<Func<bool>> Script()
+                {
+                    Ui.X("type a");
+                    yield return () => edit.Text == "a";
+                    Ui.X("key Tab space");
+                    yield return () => clicked.Count == 1;
+                    Ui.X("key Tab space");
+                    yield return () => clicked.Count == 2;
+                    Ui.X("key shift+Tab shift+Tab");
+                    Ui.X("type b");
+                    yield return () => edit.Text == "ab";
+                    Assert.Equal(new[] { "button", "check" }, clicked);
                 }
             }
         }

@@ -279,6 +279,7 @@ namespace Mindmap3D.Tests
                 yield return Ui.Pause(300);
                 Ui.X("keyup w");
                 yield return () => offset().Y < start;
+                Assert.False(Ui.Item(main, "&New Window").Visible); // W is no menu key without Alt
                 Assert.Single(Documents(main));
             }
         }
