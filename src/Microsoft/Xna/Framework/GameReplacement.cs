@@ -95,7 +95,7 @@ namespace Microsoft.Xna.Framework
         }
 
         // A collection of all the game components attached to this game.
-        private GameComponentCollection components;
+        private GameComponentCollection components = new GameComponentCollection();
         public GameComponentCollection Components { get { return this.components; } }
 
         /// <summary>
