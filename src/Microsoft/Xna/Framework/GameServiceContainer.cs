@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Microsoft.Xna.Framework
 {
     /// <summary>
-    /// Backed by a Dictionary. AddService throws on a duplicate type, GetService throws for an
+    /// Backed by a Dictionary. AddService throws on a duplicate type, GetService returns null for an
     /// unregistered type, and RemoveService on an absent type does nothing.
     /// </summary>
     public class GameServiceContainer : System.IServiceProvider
@@ -21,7 +21,9 @@ namespace Microsoft.Xna.Framework
         }
 
         public object GetService(Type type) {
-            return this.services[type];
+            object provider;
+            this.services.TryGetValue(type, out provider);
+            return provider;
         }
 
         public void RemoveService(Type type)
