@@ -138,8 +138,8 @@ namespace Mindmap3D.Tests
             Assert.False(finished, "Escape ends the application");
         }
 
-        // Tab is polled: every frame that sees it held swaps. This surface lets the test choose
-        // how many frames update.
+        // Tab is polled: the frame that sees it go down swaps. This surface lets the test choose
+        // how many frames update while it is held.
         class SteppedSurface : MindMapControl
         {
             public int Updates = int.MaxValue;
@@ -172,12 +172,12 @@ namespace Mindmap3D.Tests
                     string free = Of(ModelEffect(surface).View);
                     Assert.NotEqual(player, free);
 
-                    foreach (string expected in new[] { player, free })
+                    foreach ((string expected, int frames) in new[] { (player, 1), (free, 1), (player, 2) })
                     {
                         surface.Updates = 0;
                         Ui.X("keydown Tab");
                         yield return () => Keyboard.GetState().IsKeyDown(Keys.Tab);
-                        surface.Updates = 1;
+                        surface.Updates = frames;
                         yield return () => surface.Updates == 0;
                         Ui.X("keyup Tab");
                         yield return () => !Keyboard.GetState().IsKeyDown(Keys.Tab);

@@ -24,6 +24,7 @@ namespace Mindmap3D.Graphics.XNA
         MouseButtons mouseDown = MouseButtons.None;
         MouseEventArgs savedMouseEventArgs;
         MouseState originalMouseState;
+        KeyboardState previousKeyState;
 
         protected override void Initialize()
         {
@@ -118,9 +119,11 @@ namespace Mindmap3D.Graphics.XNA
             if (keyState.IsKeyDown(Keys.Escape))
                 this.Exit();
 
-            // Tab is read from polled state, not from a key press event, so every Update that sees
-            // it held swaps the active camera.
-            if (keyState.IsKeyDown(Keys.Tab))
+            // Tab is read from polled state, not from a key press event, so the active camera is
+            // swapped only on the Update where Tab goes from up to down.
+            bool tabPressed = keyState.IsKeyDown(Keys.Tab) && !previousKeyState.IsKeyDown(Keys.Tab);
+            previousKeyState = keyState;
+            if (tabPressed)
             {
                 // After a swap, exactly one of the two cameras has Freemode true, and
                 // freemode.Freemode tells which one is active.
