@@ -858,8 +858,25 @@ namespace XtremeDockingPane
         /// </summary>
         public void Dispose()
         {
-            // Only suppresses finalization. Callers must still remove each handler to unadvise its
-            // sink.
+            // Unadvises every remaining sink and drops the connection point.
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        foreach (_DDockingPaneEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+                        m_aEventSinkHelpers = null;
+                    }
+                    m_ConnectionPoint = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
 

@@ -143,7 +143,7 @@ namespace Mindmap3D.Tests
         }
 
         [Fact]
-        public void EventProviderHandlersReceiveTheControlsEvents()
+        public void EventProviderHandlersReceiveTheControlsEventsUntilDisposed()
         {
             AxDockingPane manager = new AxDockingPane();
             using (Form form = Ui.Host(manager))
@@ -153,6 +153,9 @@ namespace Mindmap3D.Tests
                 List<int> attached = new List<int>();
                 provider.add_AttachPane(pane => attached.Add(pane.Id));
                 manager.CreatePane(3, 100, 100, DockingDirection.DockLeftOf, null);
+                Assert.Equal(new[] { 3 }, attached);
+                provider.Dispose();
+                manager.CreatePane(4, 100, 100, DockingDirection.DockLeftOf, null);
                 Assert.Equal(new[] { 3 }, attached);
             }
         }
