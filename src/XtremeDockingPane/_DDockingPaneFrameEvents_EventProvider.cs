@@ -823,7 +823,30 @@ namespace XtremeDockingPane
         /// </summary>
         public void Dispose()
         {
-            // Only suppresses finalization. Sinks stay advised until each handler is removed.
+            // Prevent multiple threads from corrupting the list of sink helpers.
+            Monitor.Enter(this);
+            try
+            {
+                // Unadvise every remaining sink and drop the connection point.
+                if (m_ConnectionPoint != null)
+                {
+                    int  nTotalSinks = m_aEventSinkHelpers.Count;
+                    for (int nCurrentSink = 0; nCurrentSink < nTotalSinks; nCurrentSink++)
+                    {
+                        _DDockingPaneFrameEvents_SinkHelper EventSinkHelper = (_DDockingPaneFrameEvents_SinkHelper)m_aEventSinkHelpers[nCurrentSink];
+                        m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+                    }
+                    m_ConnectionPoint   = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                // Lock release on every exit path.
+                Monitor.Exit(this);
+            }
+
+            // No finalization work remains.
             System.GC.SuppressFinalize(this);
         }
 
