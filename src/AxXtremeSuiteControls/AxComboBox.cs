@@ -7,13 +7,13 @@ public class AxComboBox : System.Windows.Forms.AxHost {
   private XtremeSuiteControls._DComboBox ocx;
   private AxComboBoxEventMulticaster eventMulticaster;
   private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
-  private _DComboBoxEvents_KeyDownEventHandler fh;
-  private _DComboBoxEvents_KeyPressEventHandler fi;
-  private _DComboBoxEvents_KeyUpEventHandler fj;
-  private System.EventHandler fk;
-  private System.EventHandler fl;
-  private System.EventHandler fm;
-  private System.EventHandler fn;
+  private _DComboBoxEvents_KeyDownEventHandler keyDownHandler;
+  private _DComboBoxEvents_KeyPressEventHandler keyPressHandler;
+  private _DComboBoxEvents_KeyUpEventHandler keyUpHandler;
+  private System.EventHandler clickHandler;
+  private System.EventHandler changeHandler;
+  private System.EventHandler dblClickHandler;
+  private System.EventHandler dropDownHandler;
   /// <summary>
   /// This GUID must match the ClsidAttribute on the class. AxHost creates the control from the
   /// string passed here.
@@ -344,45 +344,45 @@ public class AxComboBox : System.Windows.Forms.AxHost {
   /// </summary>
   public event _DComboBoxEvents_KeyDownEventHandler KeyDownEvent {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fh += value; }
+    add { keyDownHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fh -= value; }
+    remove { keyDownHandler -= value; }
   }
   public event _DComboBoxEvents_KeyPressEventHandler KeyPressEvent {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fi += value; }
+    add { keyPressHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fi -= value; }
+    remove { keyPressHandler -= value; }
   }
   public event _DComboBoxEvents_KeyUpEventHandler KeyUpEvent {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fj += value; }
+    add { keyUpHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fj -= value; }
+    remove { keyUpHandler -= value; }
   }
   public event System.EventHandler ClickEvent {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fk += value; }
+    add { clickHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fk -= value; }
+    remove { clickHandler -= value; }
   }
   public event System.EventHandler Change {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fl += value; }
+    add { changeHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fl -= value; }
+    remove { changeHandler -= value; }
   }
   public event System.EventHandler DblClick {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fm += value; }
+    add { dblClickHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fm -= value; }
+    remove { dblClickHandler -= value; }
   }
   public event System.EventHandler DropDown {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    add { fn += value; }
+    add { dropDownHandler += value; }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    remove { fn -= value; }
+    remove { dropDownHandler -= value; }
   }
   /// <summary>
   /// get_List and set_List map onto the control's indexer, so index validation is the control's.
@@ -400,12 +400,10 @@ public class AxComboBox : System.Windows.Forms.AxHost {
     // The one-argument overload calls AddItem through reflection with Missing.Value as the second
     // argument. COM reads that as an omitted optional index, and a direct C# call cannot leave out
     // that parameter.
-    var e = new object[2];
-    e[0] = item;
-    e[1] = System.Reflection.Missing.Value;
-    var x = typeof(XtremeSuiteControls._DComboBox);
-    var y = x.GetMethod("AddItem");
-    y.Invoke(ocx, e);
+    var args = new object[2];
+    args[0] = item;
+    args[1] = System.Reflection.Missing.Value;
+    typeof(XtremeSuiteControls._DComboBox).GetMethod("AddItem").Invoke(ocx, args);
   }
   /// <summary>
   /// index goes to the control unchanged, so any position rule is the control's own.
@@ -482,29 +480,29 @@ public class AxComboBox : System.Windows.Forms.AxHost {
   /// With no handlers attached, the control's event is dropped without effect.
   /// </summary>
   internal void RaiseOnKeyDownEvent(object sender, _DComboBoxEvents_KeyDownEvent e) {
-    if (null != fh) fh(sender, e);
+    if (null != keyDownHandler) keyDownHandler(sender, e);
   }
   internal void RaiseOnKeyPressEvent(object sender, _DComboBoxEvents_KeyPressEvent e) {
-    if (null != fi) fi(sender, e);
+    if (null != keyPressHandler) keyPressHandler(sender, e);
   }
   internal void RaiseOnKeyUpEvent(object sender, _DComboBoxEvents_KeyUpEvent e) {
-    if (null != fj) fj(sender, e);
+    if (null != keyUpHandler) keyUpHandler(sender, e);
   }
   internal void RaiseOnClickEvent(object sender, System.EventArgs e) {
-    if (null != fk) fk(sender, e);
+    if (null != clickHandler) clickHandler(sender, e);
   }
   /// <summary>
   /// Raised from the multicaster's Change. Change is also the designer's default event for this
   /// class.
   /// </summary>
   internal void RaiseOnChange(object sender, System.EventArgs e) {
-    if (null != fl) fl(sender, e);
+    if (null != changeHandler) changeHandler(sender, e);
   }
   internal void RaiseOnDblClick(object sender, System.EventArgs e) {
-    if (null != fm) fm(sender, e);
+    if (null != dblClickHandler) dblClickHandler(sender, e);
   }
   internal void RaiseOnDropDown(object sender, System.EventArgs e) {
-    if (null != fn) fn(sender, e);
+    if (null != dropDownHandler) dropDownHandler(sender, e);
   }
 }
 /// <summary>
