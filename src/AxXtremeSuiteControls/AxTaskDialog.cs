@@ -680,7 +680,7 @@ namespace AxXtremeSuiteControls
                 throw new AxHost.InvalidActiveXStateException("CreateFromXML", AxHost.ActiveXInvokeKind.MethodInvoke);
             // Missing.Value in the third slot marks the optional COM parameter as not supplied;
             // passing null here would send an explicit empty value instead.
-            object[] temp0 = new object[] { xMLString, section, System.Reflection.Missing.Value };
+            object[] args = new object[] { xMLString, section, System.Reflection.Missing.Value };
             Type classType = typeof(XtremeSuiteControls._DTaskDialog);
             // Looked up by name, so this resolves only while the interop interface declares a
             // single method named CreateFromXML; a second overload on the interface would make
@@ -688,7 +688,7 @@ namespace AxXtremeSuiteControls
             System.Reflection.MethodInfo invoker = classType.GetMethod("CreateFromXML");
             // The cast assumes the COM call returns a boolean; any exception thrown inside the
             // call arrives wrapped in TargetInvocationException rather than as the original error.
-            return (bool)invoker.Invoke(ocx, temp0);
+            return (bool)invoker.Invoke(ocx, args);
         }
         /// <summary>
         /// The parameters object goes straight to COM, so a null here is sent as an explicit value

@@ -108,12 +108,12 @@ namespace XtremeCommandBars
         /// </summary>
         private void Init()
         {
-            ComTypes.IConnectionPoint tmp;
+            ComTypes.IConnectionPoint connectionPoint;
             // The interface identifier of the event interface whose connection point is looked up;
             // it must match the event interface the source exposes.
             Guid g = new Guid( 0x280A7B16, 0x7BE8, 0x42EC, 0x87, 0x0C, 0x88, 0x49, 0xF5, 0x54, 0x0F, 0x14 );
-            m_ConnectionPointContainer.FindConnectionPoint( ref g, out tmp );
-            m_ConnectionPoint = tmp;
+            m_ConnectionPointContainer.FindConnectionPoint( ref g, out connectionPoint );
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

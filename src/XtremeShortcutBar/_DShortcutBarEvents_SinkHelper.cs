@@ -87,17 +87,17 @@ namespace XtremeShortcutBar
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint connectionPoint = null;
             // Interface ID of the outgoing event interface this provider connects to.
             // FindConnectionPoint is queried with it, so the bytes must match what the control's
             // container exposes.
-            Guid tmp2 = new Guid(new byte[] {  0x91, 0x8C, 0xAB, 0xA9, 0x8C, 0xC4, 0x2D,
+            Guid iid = new Guid(new byte[] {  0x91, 0x8C, 0xAB, 0xA9, 0x8C, 0xC4, 0x2D,
                 0x4F, 0x95, 0x56, 0x81, 0x96, 0x8D, 0xE6, 0xCB, 0x8F });
 
             // Runs lazily on the first add_ call, not in the constructor, so no connection point
             // is looked up until a handler is actually attached.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
             // The helper list is created together with the connection point and both are cleared
             // together when the last helper goes, so a non-null list always implies a live
             // connection point.
@@ -501,14 +501,14 @@ namespace XtremeShortcutBar
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint connectionPoint = null;
             // Interface ID of the caption's event interface. It must match the connection point
             // the control exposes.
-            Guid tmp2 = new Guid(new byte[] {  0x2A, 0x65, 0x93, 0xA0, 0xAE, 0xCF, 0x54,
+            Guid iid = new Guid(new byte[] {  0x2A, 0x65, 0x93, 0xA0, 0xAE, 0xCF, 0x54,
                 0x43, 0x85, 0x51, 0xB8, 0xDC, 0x49, 0x38, 0xE5, 0x43 });
 
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -74,7 +74,7 @@ namespace XtremeSuiteControls
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			Guid tmp = new Guid(new byte[] { 
+			Guid iid = new Guid(new byte[] { 
                                                 8, 
                                                 (byte) 28, 
                                                 (byte) 16, 
@@ -92,7 +92,7 @@ namespace XtremeSuiteControls
                                                 (byte) 126, 
                                                 (byte) 94
                                             } );
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out tempConnectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out tempConnectionPoint);
 			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
@@ -108,12 +108,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DPopupControlEvents_SinkHelper tmp = new _DPopupControlEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_StateChangedDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DPopupControlEvents_SinkHelper helper = new _DPopupControlEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_StateChangedDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -126,23 +126,23 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				// Null after the last handler was removed, so removal then does nothing instead of
 				// throwing.
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DPopupControlEvents_SinkHelper tmp3 = (_DPopupControlEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
-						if ((tmp3.m_StateChangedDelegate != null) && tmp3.m_StateChangedDelegate.Equals(param0))
+						_DPopupControlEvents_SinkHelper helper = (_DPopupControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+						if ((helper.m_StateChangedDelegate != null) && helper.m_StateChangedDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							// Other subscriptions still use the connection point, so it is
 							// released only when this was the sole sink.
-							if (tmp > 1)
+							if (count > 1)
 							{
 								break;
 							}
@@ -151,7 +151,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}
@@ -168,12 +168,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DPopupControlEvents_SinkHelper tmp = new _DPopupControlEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_ItemClickDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DPopupControlEvents_SinkHelper helper = new _DPopupControlEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_ItemClickDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -186,21 +186,21 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DPopupControlEvents_SinkHelper tmp3 = (_DPopupControlEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						_DPopupControlEvents_SinkHelper helper = (_DPopupControlEvents_SinkHelper) this.m_aEventSinkHelpers[i];
 						// Matching uses delegate equality, so a different delegate instance over
 						// the same method and target still matches.
-						if ((tmp3.m_ItemClickDelegate != null) && tmp3.m_ItemClickDelegate.Equals(param0))
+						if ((helper.m_ItemClickDelegate != null) && helper.m_ItemClickDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-							if (tmp > 1)
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							if (count > 1)
 							{
 								break;
 							}
@@ -209,7 +209,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}

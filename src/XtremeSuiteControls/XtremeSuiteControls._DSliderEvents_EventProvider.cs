@@ -31,7 +31,7 @@ namespace XtremeSuiteControls
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			Guid tmp = new Guid(new byte[] { 
+			Guid iid = new Guid(new byte[] { 
                                                 243, 
                                                 (byte) 114, 
                                                 (byte) 173, 
@@ -51,7 +51,7 @@ namespace XtremeSuiteControls
                                             } );
 			// If the container has no connection point for this interface, the out value stays
 			// null and the next Advise call fails.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out tempConnectionPoint);
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out tempConnectionPoint);
 			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
 			// A fresh list is created with each new connection point, so earlier cookies are never
 			// unadvised against the new one.
@@ -69,14 +69,14 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
-				int tmp2 = 0;
+				_DSliderEvents_SinkHelper helper = new _DSliderEvents_SinkHelper();
+				int cookie = 0;
 				// Advise runs before the sink is stored; if it throws, nothing is added and the
 				// list stays consistent with the connection point.
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_MouseDownDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_MouseDownDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -93,27 +93,27 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
 					// Count is read before removal; it is the list size including the sink about
 					// to be removed.
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
+						_DSliderEvents_SinkHelper helper = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[i];
 						// Sinks created for other events have a null MouseDown delegate and are
 						// skipped, since every event shares one list.
-						if ((tmp3.m_MouseDownDelegate != null) && tmp3.m_MouseDownDelegate.Equals(param0))
+						if ((helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals(param0))
 						{
 							// The loop breaks straight after RemoveAt, so the shifted indices and
 							// the stale count are never used.
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							// A count above one means other sinks remain, so the connection point
 							// must stay alive for them.
-							if (tmp > 1)
+							if (count > 1)
 							{
 								break;
 							}
@@ -124,7 +124,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}
@@ -141,12 +141,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_MouseMoveDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DSliderEvents_SinkHelper helper = new _DSliderEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_MouseMoveDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -159,19 +159,19 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
-						if ((tmp3.m_MouseMoveDelegate != null) && tmp3.m_MouseMoveDelegate.Equals(param0))
+						_DSliderEvents_SinkHelper helper = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+						if ((helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-							if (tmp > 1)
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							if (count > 1)
 							{
 								break;
 							}
@@ -180,7 +180,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}
@@ -197,12 +197,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_MouseUpDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DSliderEvents_SinkHelper helper = new _DSliderEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_MouseUpDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -215,19 +215,19 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
-						if ((tmp3.m_MouseUpDelegate != null) && tmp3.m_MouseUpDelegate.Equals(param0))
+						_DSliderEvents_SinkHelper helper = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+						if ((helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-							if (tmp > 1)
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							if (count > 1)
 							{
 								break;
 							}
@@ -236,7 +236,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}
@@ -253,12 +253,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_ClickDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DSliderEvents_SinkHelper helper = new _DSliderEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_ClickDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -271,19 +271,19 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
-						if ((tmp3.m_ClickDelegate != null) && tmp3.m_ClickDelegate.Equals(param0))
+						_DSliderEvents_SinkHelper helper = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+						if ((helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-							if (tmp > 1)
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							if (count > 1)
 							{
 								break;
 							}
@@ -292,7 +292,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}
@@ -309,12 +309,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_ScrollDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DSliderEvents_SinkHelper helper = new _DSliderEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_ScrollDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -327,19 +327,19 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
-						if ((tmp3.m_ScrollDelegate != null) && tmp3.m_ScrollDelegate.Equals(param0))
+						_DSliderEvents_SinkHelper helper = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+						if ((helper.m_ScrollDelegate != null) && helper.m_ScrollDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-							if (tmp > 1)
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							if (count > 1)
 							{
 								break;
 							}
@@ -348,7 +348,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}
@@ -365,12 +365,12 @@ namespace XtremeSuiteControls
 			{
 				if (this.m_ConnectionPoint == null)
 					Init();
-				_DSliderEvents_SinkHelper tmp = new _DSliderEvents_SinkHelper();
-				int tmp2 = 0;
-				this.m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_ChangeDelegate = param0;
-				this.m_aEventSinkHelpers.Add(tmp);
+				_DSliderEvents_SinkHelper helper = new _DSliderEvents_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_ChangeDelegate = param0;
+				this.m_aEventSinkHelpers.Add(helper);
 			}
 			finally 
 			{
@@ -383,19 +383,19 @@ namespace XtremeSuiteControls
 			Monitor.Enter(this);
 			try 
 			{
-				int tmp;
+				int count;
 				if (this.m_aEventSinkHelpers != null)
 				{
-					tmp = this.m_aEventSinkHelpers.Count;
-					int tmp2 = 0;
-					while (tmp2 < tmp)
+					count = this.m_aEventSinkHelpers.Count;
+					int i = 0;
+					while (i < count)
 					{
-						_DSliderEvents_SinkHelper tmp3 = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[tmp2];
-						if ((tmp3.m_ChangeDelegate != null) && tmp3.m_ChangeDelegate.Equals(param0))
+						_DSliderEvents_SinkHelper helper = (_DSliderEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+						if ((helper.m_ChangeDelegate != null) && helper.m_ChangeDelegate.Equals(param0))
 						{
-							this.m_aEventSinkHelpers.RemoveAt(tmp2);
-							this.m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-							if (tmp > 1)
+							this.m_aEventSinkHelpers.RemoveAt(i);
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							if (count > 1)
 							{
 								break;
 							}
@@ -404,7 +404,7 @@ namespace XtremeSuiteControls
 							this.m_aEventSinkHelpers = null;
 							break;
 						}
-						tmp2++;
+						i++;
 					}
 				}
 			}

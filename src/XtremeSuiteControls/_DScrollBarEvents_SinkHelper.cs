@@ -42,14 +42,14 @@ namespace XtremeSuiteControls
 
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint connectionPoint = null;
             // Interface ID of the scroll bar's event interface, used to look up its connection
             // point on first subscription.
-            Guid tmp2 = new Guid(new byte[] {  0xCB, 0x32, 0xE0, 0x00, 0xBC, 0xFB,
+            Guid iid = new Guid(new byte[] {  0xCB, 0x32, 0xE0, 0x00, 0xBC, 0xFB,
                 0xDB, 0x40, 0x84, 0x6D, 0x05, 0xB2, 0xCE, 0x33, 0x08, 0x88 });
 
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
