@@ -24,7 +24,7 @@ namespace XtremeCommandBars
             // point serves.
             Guid IID = new Guid(0x151ff694, 0x1d1a, 0x4afa, 0x8d, 0xff, 0x87, 0x98, 0xa2, 0x18, 0x12, 0x26);
             m_ConnectionPointContainer.FindConnectionPoint (ref IID, out cpLocal);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cpLocal);
+            m_ConnectionPoint = cpLocal;
 
             // A new list is made on each Init, because the last remove set the old one to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList ();

@@ -40,7 +40,7 @@ namespace XtremeCommandBars
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
 			Guid _uuid = new Guid("BEBCFF31-D2EF-4119-BBBB-8314B5794E11");
 			m_ConnectionPointContainer.FindConnectionPoint(ref _uuid, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 	
 			m_aEventSinkHelpers = new ArrayList();
 		}

@@ -829,7 +829,7 @@ namespace XtremeDockingPane
             m_ConnectionPointContainer.FindConnectionPoint(ref DDockingPaneEvents, out aConnectionPoint);
             // This is the only place m_ConnectionPoint is set to a live object. Callers rely on
             // Init to leave it non-null.
-            m_ConnectionPoint = (IConnectionPoint) aConnectionPoint;
+            m_ConnectionPoint = aConnectionPoint;
 
             // A new empty list replaces any earlier one. This is only reached when the connection
             // point was null, after teardown or on first use.

@@ -794,7 +794,7 @@ namespace XtremeDockingPane
             // this interface. The pending add_ then stores nothing.
             m_ConnectionPointContainer.FindConnectionPoint(ref DDockingPaneFrameEvents, out aConnectionPoint);
             // The only assignment of a live connection point.
-            m_ConnectionPoint = (IConnectionPoint) aConnectionPoint;
+            m_ConnectionPoint = aConnectionPoint;
 
             // A fresh list for the new connection point. Any earlier list was already cleared at
             // teardown.

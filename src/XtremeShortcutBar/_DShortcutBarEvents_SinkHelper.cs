@@ -97,7 +97,7 @@ namespace XtremeShortcutBar
             // Runs lazily on the first add_ call, not in the constructor, so no connection point
             // is looked up until a handler is actually attached.
             m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // The helper list is created together with the connection point and both are cleared
             // together when the last helper goes, so a non-null list always implies a live
             // connection point.
@@ -508,7 +508,7 @@ namespace XtremeShortcutBar
                 0x43, 0x85, 0x51, 0xB8, 0xDC, 0x49, 0x38, 0xE5, 0x43 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

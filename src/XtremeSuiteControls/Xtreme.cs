@@ -131,7 +131,7 @@ namespace XtremeSuiteControls
 			// If the control does not expose this interface, the error from FindConnectionPoint is
 			// raised here, inside the caller's lock.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_SelectedChanged(_DTabControlEvents_SelectedChangedEventHandler param0)

@@ -76,24 +76,24 @@ namespace XtremeSuiteControls
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			Guid iid = new Guid(new byte[] { 
                                                 8, 
-                                                (byte) 28, 
-                                                (byte) 16, 
-                                                (byte) 57, 
-                                                (byte) 135, 
-                                                (byte) 119, 
-                                                (byte) 207, 
-                                                (byte) 68, 
-                                                (byte) 173, 
-                                                (byte) 15, 
-                                                (byte) 89, 
-                                                (byte) 211, 
-                                                (byte) 210, 
-                                                (byte) 115, 
-                                                (byte) 126, 
-                                                (byte) 94
+                                                28, 
+                                                16, 
+                                                57, 
+                                                135, 
+                                                119, 
+                                                207, 
+                                                68, 
+                                                173, 
+                                                15, 
+                                                89, 
+                                                211, 
+                                                210, 
+                                                115, 
+                                                126, 
+                                                94
                                             } );
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out tempConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			this.m_ConnectionPoint = tempConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 

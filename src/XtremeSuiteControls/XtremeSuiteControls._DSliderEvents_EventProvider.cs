@@ -33,26 +33,26 @@ namespace XtremeSuiteControls
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			Guid iid = new Guid(new byte[] { 
                                                 243, 
-                                                (byte) 114, 
-                                                (byte) 173, 
-                                                (byte) 20, 
-                                                (byte) 151, 
-                                                (byte) 39, 
-                                                (byte) 217, 
-                                                (byte) 69, 
-                                                (byte) 184, 
-                                                (byte) 141, 
-                                                (byte) 161, 
-                                                (byte) 78, 
-                                                (byte) 80, 
-                                                (byte) 28, 
-                                                (byte) 219, 
-                                                (byte) 113
+                                                114, 
+                                                173, 
+                                                20, 
+                                                151, 
+                                                39, 
+                                                217, 
+                                                69, 
+                                                184, 
+                                                141, 
+                                                161, 
+                                                78, 
+                                                80, 
+                                                28, 
+                                                219, 
+                                                113
                                             } );
 			// If the container has no connection point for this interface, the out value stays
 			// null and the next Advise call fails.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out tempConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			this.m_ConnectionPoint = tempConnectionPoint;
 			// A fresh list is created with each new connection point, so earlier cookies are never
 			// unadvised against the new one.
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();

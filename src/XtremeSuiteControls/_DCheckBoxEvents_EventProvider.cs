@@ -50,7 +50,7 @@ namespace XtremeSuiteControls
             // FindConnectionPoint throws a COMException if the control does not source this
             // interface. In that case m_ConnectionPoint stays null and the next add retries Init.
             m_ConnectionPointContainer.FindConnectionPoint(ref iid, out ppCP);
-            m_ConnectionPoint = (IConnectionPoint) ppCP;
+            m_ConnectionPoint = ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -324,7 +324,7 @@ namespace XtremeSuiteControls
                         // Helpers for other event kinds leave this slot null and are skipped.
                         // Delegate Equals compares the target and method, so an equivalent new
                         // delegate also matches.
-                        if ((helper.m_ClickDelegate != null) && ((_DCheckBoxEvents_ClickEventHandler) helper.m_ClickDelegate).Equals(param0))
+                        if ((helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             // Unadvise uses the cookie recorded when the helper was advised, which
@@ -367,7 +367,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_KeyDownDelegate != null) && ((_DCheckBoxEvents_KeyDownEventHandler) helper.m_KeyDownDelegate).Equals(param0))
+                        if ((helper.m_KeyDownDelegate != null) && helper.m_KeyDownDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -402,7 +402,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_KeyPressDelegate != null) && ((_DCheckBoxEvents_KeyPressEventHandler) helper.m_KeyPressDelegate).Equals(param0))
+                        if ((helper.m_KeyPressDelegate != null) && helper.m_KeyPressDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -437,7 +437,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_KeyUpDelegate != null) && ((_DCheckBoxEvents_KeyUpEventHandler) helper.m_KeyUpDelegate).Equals(param0))
+                        if ((helper.m_KeyUpDelegate != null) && helper.m_KeyUpDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -472,7 +472,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_MouseDownDelegate != null) && ((_DCheckBoxEvents_MouseDownEventHandler) helper.m_MouseDownDelegate).Equals(param0))
+                        if ((helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -507,7 +507,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_MouseMoveDelegate != null) && ((_DCheckBoxEvents_MouseMoveEventHandler) helper.m_MouseMoveDelegate).Equals(param0))
+                        if ((helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -542,7 +542,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_MouseUpDelegate != null) && ((_DCheckBoxEvents_MouseUpEventHandler) helper.m_MouseUpDelegate).Equals(param0))
+                        if ((helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -577,7 +577,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_OLEDragDropDelegate != null) && ((_DCheckBoxEvents_OLEDragDropEventHandler) helper.m_OLEDragDropDelegate).Equals(param0))
+                        if ((helper.m_OLEDragDropDelegate != null) && helper.m_OLEDragDropDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -612,7 +612,7 @@ namespace XtremeSuiteControls
                     for (int i = 0; i < count; i++)
                     {
                         _DCheckBoxEvents_SinkHelper helper = (_DCheckBoxEvents_SinkHelper) m_aEventSinkHelpers[i];
-                        if ((helper.m_OLEDragOverDelegate != null) && ((_DCheckBoxEvents_OLEDragOverEventHandler) helper.m_OLEDragOverDelegate).Equals(param0))
+                        if ((helper.m_OLEDragOverDelegate != null) && helper.m_OLEDragOverDelegate.Equals(param0))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);

@@ -38,7 +38,7 @@ namespace XtremeSuiteControls
       // through the connection point found with this ID.
       System.Guid IID_Event = new System.Guid(new byte[] { 190, 228, 168, 153, 90, 148, 63, 71, 133, 52, 31, 55, 129, 222, 238, 125 });
       this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pConnectionPoint);
-      this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+      this.m_ConnectionPoint = pConnectionPoint;
       // A fresh list on every Init. Remove sets the list to null together with the connection
       // point, so the list is never non-null while the connection point is null.
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -207,7 +207,7 @@ namespace XtremeSuiteControls
             // Throws if the control does not expose this interface, leaving the connection point
             // null.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -49,7 +49,7 @@ namespace XtremeSuiteControls
                 0xDB, 0x40, 0x84, 0x6D, 0x05, 0xB2, 0xCE, 0x33, 0x08, 0x88 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

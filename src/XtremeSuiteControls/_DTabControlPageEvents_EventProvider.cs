@@ -139,7 +139,7 @@ namespace XtremeSuiteControls
             // FindConnectionPoint throws if the control does not expose this event interface,
             // leaving the provider uninitialised.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -262,7 +262,7 @@ namespace XtremeSuiteControls
 			// Callers reach this only while holding the lock on this instance, so two threads
 			// cannot both initialise.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out iConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)iConnectionPoint;
+			this.m_ConnectionPoint = iConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		/// <summary>
