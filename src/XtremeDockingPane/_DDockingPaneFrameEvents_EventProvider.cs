@@ -823,30 +823,25 @@ namespace XtremeDockingPane
         /// </summary>
         public void Dispose()
         {
-            // Prevent multiple threads from corrupting the list of sink helpers.
+            // Unadvises every remaining sink and drops the connection point.
             Monitor.Enter(this);
             try
             {
-                // Unadvise every remaining sink and drop the connection point.
                 if (m_ConnectionPoint != null)
                 {
-                    int  nTotalSinks = m_aEventSinkHelpers.Count;
-                    for (int nCurrentSink = 0; nCurrentSink < nTotalSinks; nCurrentSink++)
+                    if (m_aEventSinkHelpers != null)
                     {
-                        _DDockingPaneFrameEvents_SinkHelper EventSinkHelper = (_DDockingPaneFrameEvents_SinkHelper)m_aEventSinkHelpers[nCurrentSink];
-                        m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+                        foreach (_DDockingPaneFrameEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+                        m_aEventSinkHelpers = null;
                     }
-                    m_ConnectionPoint   = null;
-                    m_aEventSinkHelpers = null;
+                    m_ConnectionPoint = null;
                 }
             }
             finally
             {
-                // Lock release on every exit path.
                 Monitor.Exit(this);
             }
-
-            // No finalization work remains.
             System.GC.SuppressFinalize(this);
         }
 
