@@ -176,6 +176,18 @@ namespace Mindmap3D.Tests
                     Assert.Equal(new[] { 3 }, colours.MenuItems.Cast<MenuItem>().Where(m => m.Checked).Select(m => m.Index));
                     Assert.Contains(box.BackColor, main.MyColor);
                 }
+                // Pane 5's popup while pane 2 is active: the check and the colour are pane 5's.
+                main.PaneManager.ShowPane(2);
+                RichTextBox five = main.arrPanes[4].rtfTextBox;
+                main.arrPanes[1].rtfTextBox.BackColor = main.MyColor[0];
+                five.BackColor = main.MyColor[3];
+                Point shown = main.PointToScreen(new Point(200, 100));
+                Ui.Later("mousemove " + (shown.X + 40) + " " + (shown.Y + 30) + " click 1");
+                typeof(frmMain).GetMethod("PaneManager_PanePopupMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main.PaneManager,
+                    new AxXtremeDockingPane._DDockingPaneEvents_PanePopupMenuEvent(main.PaneManager.FindPane(5), main.Left + 204, main.Top + main.PaneManager.Top + 94, false) });
+                yield return () => five.BackColor != main.MyColor[3];
+                Assert.Equal(new[] { 3 }, colours.MenuItems.Cast<MenuItem>().Where(m => m.Checked).Select(m => m.Index));
+                Assert.Equal(main.MyColor[0], main.arrPanes[1].rtfTextBox.BackColor);
             }
         }
 

@@ -42,6 +42,10 @@ namespace Mindmap3D.Interface
         /// </summary>
         private System.Windows.Forms.ContextMenu paneContextMenu = new System.Windows.Forms.ContextMenu();
         /// <summary>
+        /// Id of the pane whose menu button opened paneContextMenu; its text box takes the colour.
+        /// </summary>
+        private int popupPaneId;
+        /// <summary>
         /// The order matters: a popup item's position is used as the index back into this array.
         /// </summary>
         public Color[] MyColor;
@@ -470,6 +474,7 @@ namespace Mindmap3D.Interface
             {
                 // Clearing first stops items from piling up when the popup is opened again.
                 paneContextMenu.MenuItems.Clear();
+                popupPaneId = e.pane.Id;
 
                 for (int i = 0; i < 15; i++)
                 {
@@ -478,10 +483,10 @@ namespace Mindmap3D.Interface
                     // Inserting at position i after the Clear makes each item's Index equal to its
                     // MyColor index, which mnuPanePopupItem_Click relies on.
                     paneContextMenu.MenuItems.Add(i, mnuPanePopupItem);
-                    // The item that matches the active pane's current text box background is
+                    // The item that matches the clicked pane's current text box background is
                     // checked. This requires that pane's entry in arrPanes to have been created by
                     // an attach.
-                    if (arrPanes[PaneManager.ActivePane.Id-1].rtfTextBox.BackColor == MyColor[i])
+                    if (arrPanes[popupPaneId-1].rtfTextBox.BackColor == MyColor[i])
                     {
                         mnuPanePopupItem.Checked = true;
                     }
@@ -498,7 +503,7 @@ namespace Mindmap3D.Interface
         {
             MenuItem mnuPanePopupItem = (MenuItem) sender;
             // The item's Index is its position in paneContextMenu, which equals its MyColor index.
-            arrPanes[PaneManager.ActivePane.Id-1].rtfTextBox.BackColor = MyColor[mnuPanePopupItem.Index];
+            arrPanes[popupPaneId-1].rtfTextBox.BackColor = MyColor[mnuPanePopupItem.Index];
         }
         #region attach panes
         /// <summary>
